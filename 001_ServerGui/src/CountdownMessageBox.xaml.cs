@@ -1,0 +1,100 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Effects;
+
+namespace ServerGui
+{
+    public partial class CountdownMessageBox : Window
+    {
+        public static STATUS status;
+        public static MessageBoxResult userInteraction = MessageBoxResult.None;
+
+        public enum STATUS
+        {
+            None,
+            CountdownRuns,
+            StoppedByUserInteraction,
+            StoppedByCountdown
+        };
+
+        System.Windows.Threading.DispatcherTimer dt = null;
+        int countDownSeconds = 0;
+
+        public CountdownMessageBox(string message, string title, MessageBoxButton type, TimeSpan ts)
+        {
+            InitializeComponent();
+
+            MessageTextBox.Text = message;
+            Title = title;
+
+            countDownSeconds = (int)ts.TotalSeconds;
+            CountDownLabel.Text = countDownSeconds + "";
+
+            switch (type)
+            {
+                case MessageBoxButton.OK: YesButton.Visibility = Visibility.Hidden;
+                    NoButton.Visibility = Visibility.Hidden;
+                    CancelButton.Visibility = Visibility.Visible;
+                    AbortButton.Visibility = Visibility.Hidden;
+                    break;
+                case MessageBoxButton.YesNo: YesButton.Visibility = Visibility.Visible;
+                    NoButton.Visibility = Visibility.Visible;
+                    CancelButton.Visibility = Visibility.Hidden;
+                    AbortButton.Visibility = Visibility.Hidden;
+                    break;
+                case MessageBoxButton.OKCancel: YesButton.Visibility = Visibility.Hidden;
+                    NoButton.Visibility = Visibility.Hidden;
+                    CancelButton.Visibility = Visibility.Visible;
+                    OKButton.Visibility = Visibility.Visible;
+                    AbortButton.Visibility = Visibility.Hidden;
+                    break;
+                case MessageBoxButton.YesNoCancel: YesButton.Visibility = Visibility.Visible;
+                    CancelButton.Visibility = Visibility.Visible;
+                    NoButton.Visibility = Visibility.Visible;
+                    AbortButton.Visibility = Visibility.Hidden;
+                    OKButton.Visibility = Visibility.Hidden;
+                    break;
+                default: this.Visibility = Visibility.Hidden;
+                    break;
+            }
+        }
+
+
+        private void tickCountdown(object sender, EventArgs args)
+        {
+            CountDownLabel.Text = --countDownSeconds + "";
+
+            if (0 == countDownSeconds)
+            {
+                ShowAndHandleStatus(STATUS.StoppedByCountdown);
+
+                dt.Stop();
+            }
+        }
+
+        private void YesButton_Click(object sender, RoutedEventArgs e)
+        {
+            userInteraction = MessageBoxResult.Yes;
+            ShowAndHandleStatus(STATUS.StoppedByUserInteraction);
+        }
+
+        private void NoButton_Click(object sender, RoutedEventArgs e)
+        {
+            userInteraction = MessageBoxResult.No;
+            ShowAndHandleStatus(STATUS.StoppedByUserInteraction);
+        }
+
+        private void CancelButton_Click(object sender, RoutedEventArgs e)
+        {
+            userInteraction = MessageBoxResult.Cancel;
+            ShowAndHandleStatus(STATUS.StoppedByUserInteraction);
+        }
+
+        private void OKButton_Click(object sender, RoutedEventArgs e)
+        {
+            userInteraction = MessageBoxResult.OK;
+            ShowAndHandleStatus(STATUS.StoppedByUserInteraction);
+        }
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using Microsoft.Win32;
+using System.ComponentModel;
+using DVR_MS_Backuper;
+using Ionic.Zip;
+using Database;
+using Utils;
+
+namespace ServerGui
+{
+    /// <summary>
+    /// Interaction logic for FeatureBackupProvider.xaml
+    /// </summary>
+    public partial class FeatureBackupProvider : UserControl
+    {
+        private readonly BackgroundWorker downloadWorker = new BackgroundWorker();
+
+
+        // Initialize the form
+        public FeatureBackupProvider()
+        {
+            InitializeComponent();
+        }
+       
+
+        private void StartBackup(object sender, RoutedEventArgs e)
+        {
+            Cursor = System.Windows.Input.Cursors.Wait;
+            downloadWorker.DoWork += new DoWorkEventHandler(Backup);
+            downloadWorker.ProgressChanged += new ProgressChangedEventHandler(UpdateProgress);
+            downloadWorker.WorkerReportsProgress = true;
+            downloadWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackupFinished);
+            downloadWorker.RunWorkerAsync();
+        }
+
+
+        private void Backup(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                ZipFile zip = null;
+                VideoEntry[] res = null;
+                WndImportOkRequest wnd = null;
+
+                bool thisRecordingsOnly = (bool)this.rdoThis.IsChecked;
+                if (thisRecordingsOnly)
+                {
+                    res = FeatureList.getResultFromListview2Array();
+                }
+                else
+                {
+                    wnd = new WndImportOkRequest()
+                    {
+                        whereForQry = " IS NOT NULL", //watched_when, watched_when_short
+                        directory = "",
+                        ownerWnd = (Window)this.Parent,
+                        Title = "Filter provider backup"
+                    };
+
+                    this.Cursor = System.Windows.Input.Cursors.Arrow;
+
+                    if ((bool)wnd.ShowDialog())
+                    {
+                        this.Cursor = System.Windows.Input.Cursors.Wait;
+
+                        QueryResult queryResult =  ((0 == wnd.whereForQry.Length || wnd.whereForQry.Contains("is not null")) ? 
+                            new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE recording IS NOT NULL") :
+                            new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE recording IS NOT NULL AND watched_when" + wnd.whereForQry));
+                        if (1 > queryResult.ResultCount)
+                        {
+                            
+                            MovingPicturesHelper.ShowMessageBox("For your filter rule " + wnd.whereForQry + " no data could be found.", "Backup of selected provider data");
+
+                            e.Cancel = true;
+                            return;
+                        }
+
+                        res = new VideoEntry[queryResult.ResultCount];
+                        int i = 0;
+                        QueryResultRow row;
+                        while ((row = queryResult.getResultRow()) != null)
+                        {
+                            VideoEntry video = new VideoEntry();
+                            video.FilePath = (string)row["recording"];
+                            res[i] = video;                        
+
+                            i++;
+                        }
+                    }
+                    else
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                }
+
+                //only show below dialog if parameters (similar to command line) do not state a exact request
+                if ((thisRecordingsOnly || "" == wnd.whereForQry) && MessageBoxResult.No ==
+                        MovingPicturesHelper.ShowMessageBox("Do you really want to depict your tv provider data? " + (thisRecordingsOnly ? "For these " + res.Length + " Recording(s).": "\n!!! This includes ALL data of all your tv provider !!!"), "Depiction of selected provider data",
+                        MessageBoxButton.YesNo))
+                {
+                    e.Cancel = true;
+                    return;
+                }
+
+
+                this.Cursor = System.Windows.Input.Cursors.Wait;
+
+                OperationRequestHandler rav = new OperationRequestHandler(null, wnd == null ? "" : wnd.whereForQry);
+                zip = rav.zipFile;
+                zip.AddDirectory(Preferences.tempFolder + Preferences.backupProviderFolder, Preferences.backupProviderFolder);
+
+                zip.SaveProgress += rav.SaveProgress;
+                zip.Save(FeatureList.FeatureListInstance.txt_copyTargetFolder.Text);
+
+                this.Cursor = System.Windows.Input.Cursors.Arrow;
+            }
+            catch (Exception exc)
+            {
+                Log.Error("Backup selected detail-data of Tv provider: " + exc.Message);
+            }
+        }
+
+        private void UpdateProgress(object sender, ProgressChangedEventArgs e)
+        {
+            progressBar.Value = e.ProgressPercentage;
+        }
+
+        private void BackupFinished(object sender, RunWorkerCompletedEventArgs e)
+        {
+            Cursor = System.Windows.Input.Cursors.Arrow;
+        }
+    }
+}

@@ -1,0 +1,162 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+using Utils;
+using Database;
+
+namespace ServerGui
+{
+    /// <summary>
+    /// Interaction logic for FeatureList.xaml
+    /// </summary>
+    public partial class FeatureList : UserControl
+    {
+        public static FeatureList FeatureListInstance = null;
+
+
+        public static string GetQryInPart(ConsideredVideos videos)
+        {
+            switch (videos)
+            {
+                case ConsideredVideos.SELECTED: if (null == FeatureList.FeatureListInstance || null == FeatureList.FeatureListInstance.recIDs ||
+                            0 == FeatureList.FeatureListInstance.recIDs.Count) return "";
+                    else return string.Join(",", FeatureList.FeatureListInstance.recIDs);
+                case ConsideredVideos.FILTERED: if (null == WndMain.localizer.sqlGetFilterActivity || "" == WndMain.localizer.sqlGetFilterActivity) return "";
+                    return WndMain.localizer.sqlGetFilterActivity;
+                case ConsideredVideos.ALL: return string.Format(Preferences.isDebug ? @" select id_recording FROM (SELECT id_recording FROM ""recording"" WHERE file_exists LIMIT {0}) t1" : @" select id_recording FROM (SELECT id_recording FROM ""recording"" WHERE file_exists) t1",
+                    Preferences.isDebug ? 10 : PostgreSQL.totalActiveTvRecordings);
+                default: return "";
+            }
+        }
+
+
+        public static int GetQryInPartAmounts(ConsideredVideos videos)
+        {
+            switch (videos)
+            {
+                case ConsideredVideos.SELECTED: return (null == FeatureList.FeatureListInstance || null == FeatureList.FeatureListInstance.recIDs ?
+                            0 : FeatureList.FeatureListInstance.recIDs.Count);
+                case ConsideredVideos.FILTERED: return WndMain.localizer.lastDlgRecordsFoundQry;
+                case ConsideredVideos.ALL: return PostgreSQL.totalActiveTvRecordings;
+                default: return 0;
+            }
+        }
+
+
+        public FeatureList()
+        {
+            InitializeComponent();
+        }
+
+
+
+        private void CancelMenuClick(object sender, MouseButtonEventArgs e)
+        {
+            CloseFeatureList();
+        }
+
+
+        private void OpenFromMenuClick(object sender, MouseButtonEventArgs e)
+        {
+            switch (sender)
+            {
+                case Border bd: if ("rbOpen".Equals(bd.Name)) OpenFileDialog();
+                    else if ("rbTvSeriesRulesOpen".Equals(bd.Name)) ShowTvSeriesRules();
+                    else if ("rbSnapshotOpen".Equals(bd.Name)) OpenSnapshotPlaylist();
+                    break;
+            }
+        }
+
+        public void CloseFeatureList()
+        {
+            this.Visibility = Visibility.Collapsed;
+        }
+
+
+        /// <summary>
+        /// Opens a file dialog for loading an existing playlist.
+        /// </summary>
+        private void OpenFileDialog()
+        {
+            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
+
+            string tempFolder = Preferences.shareFolder + "Temp\\";
+            if (System.IO.Directory.Exists(tempFolder) == false)
+                System.IO.Directory.CreateDirectory(tempFolder);
+
+            dialog.CheckFileExists = true;
+            dialog.FileOk += (s, args) =>
+            {
+                if (dialog.FileName.ToLower().EndsWith(".vpl"))
+                {
+                    Hide();
+                    Publishing.Playlist playlist = Publishing.Playlist.Load(dialog.FileName);
+                }
+            };
+            dialog.InitialDirectory = tempFolder;
+            dialog.Title = WndMain.localizer.get("menuFileOpen");
+            dialog.Filter = WndMain.localizer.get("plFilterPlaylist") + " |*.vpl";
+            dialog.ShowDialog(this.ownerWnd);
+        }
+
+        private void ShowTvSeriesRules()
+        {
+            WndTvSeriesRules wnd = new WndTvSeriesRules();
+            wnd.Show();
+        }
+
+        private void OpenSnapshotPlaylist()
+        {
+            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
+            dialog.CheckFileExists = true;
+            dialog.DefaultExt = ".ms";
+            dialog.FileOk += (s, args) =>
+            {
+                string[] trackList = FeatureSnapshot.GetListingFromSnapshotFile(dialog.FileName);
+                QueryResult qr = new QueryResult(PostgreSQL.db, string.Format(PostgreSQL.db.getQuery("tvbrowser_search_genericInCSV"), "id_recording", ",", trackList == null ? "" : string.Join(",", trackList)));
+                if (qr.ResultHasRows)
+                {
+                    object[] res = new object[qr.ResultCount];
+                    int i = 0;
+                    QueryResultRow row;
+                    while ((row = qr.getResultRow()) != null)
+                    {
+                        res[i] = row["id_recording"];
+                        ++i;
+                    }
+
+                    FeatureList.FeatureListInstance.recIDs.AddRange(res);
+                    dgv.ItemsSource = FeatureList.FeatureListInstance.recIDs;
+                    txt_copyTargetFolder.Text = dialog.FileName;
+                    txt_copyTargetFolder.Background = System.Windows.Media.Brushes.LightGreen;
+                    DVRprovider.ownerWindow.activateManipulationNeeded();
+                }
+            };
+            dialog.InitialDirectory = Utils.Preferences.shareFolder + "Temp\\";
+            dialog.Title = WndMain.localizer.get("snapshotPlaylistTypesBackup");
+            dialog.Filter = WndMain.localizer.get("plFilterSnapshotPlaylist");
+            dialog.ShowDialog(this.ownerWnd);
+        }
+
+        public bool IsEnabledTitleBar
+        {
+            get
+            {
+                return ((DockPanel)((Border)this.FindName("rbTitlebar")).Child).IsEnabled;
+            }
+            set
+            {
+                ((DockPanel)((Border)this.FindName("rbTitlebar")).Child).IsEnabled = value;
+            }
+        }
+
+        public enum ConsideredVideos
+        {
+            SELECTED = 0,
+            FILTERED = 1,
+            ALL = 2
+        }
+    }
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media.Effects;
+using Database;
+
+
+namespace ServerGui
+{
+    /// <summary>
+    /// Interaction logic for WndPerson.xaml
+    /// </summary>
+    public partial class WndPerson : Window
+    {
+        bool isModifyMode = false;
+        int modifyId = 0;
+        bool matchingActive = false;
+        bool userClickWasLastAction = false;
+
+        public WndPerson()
+        {
+            InitializeComponent();
+        }
+
+
+        public void loadPersonList()
+        {
+            List<DboPerson> personList = SQLiteClient.useSqlite ? SQLite.Select<DboPerson>() : PostgreSQL.Select<DboPerson>();
+
+            personList.Sort((x, y) => string.Compare(x.name, y.name, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreSymbols | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreWidth));
+
+            personList.ForEach(item =>
+                comboBox.Items.Add(item)
+            );
+        }
+
+
+        public void loadPersonList(int id)
+        {
+            loadPersonList();
+
+            DBHelper.SortWithFavoritesFirst(comboBox);
+
+
+            userClickWasLastAction = true;
+            comboBox.SelectedItem = new DboPerson() { id = id };
+            userClickWasLastAction = false;
+        }
+
+
+        public new Nullable<bool> ShowDialog()
+        {
+            var d = this.Dispatcher;
+            var show = new Func<Nullable<bool>>(base.ShowDialog);
+            Nullable<bool> result = null;
+
+            try
+            {
+                result = (Nullable<bool>)d.Invoke(show);
+
+                if (this.DialogResult == null)
+                {
+                  //window was closed by operating system
+                  result = false;
+                }
+
+                if ((bool)result)
+                {
+                    //Save Person modification
+
+                    DboPerson p = Response;
+
+                    if (p.id == 0)
+                    {
+                        p.id = SQLiteClient.useSqlite ? SQLite.Insert(p) : PostgreSQL.Insert(p);
+                    }
+                    else
+                    {
+                        if (SQLiteClient.useSqlite) SQLite.Update(p);
+                        else PostgreSQL.Update(p);
+                    }
+                }
+
+            }
+            catch (Exception exc)
+            {
+                Log.Error("Error executing method personWnd response: " + exc.Message);
+            }
+
+            return result;
+        }
+
+
+        public bool modifyMode
+        {
+            get
+            {
+                return isModifyMode;
+            }
+            set
+            {
+                isModifyMode = value;
+
+                if (isModifyMode)
+                {
+                    loadPersonList();
+                    DBHelper.SortWithFavoritesFirst(comboBox);
+
+                    bt_remove.IsEnabled = true;
+                    bt_modify.IsEnabled = true;
+                    bt_save.IsEnabled = false;
+                    this.Title = Utils.getEnumDescription(DboCustomTag.TagRelevance.PERSON);
+
+                    tb_name.Text = "";
+                    tb_imdb.Text = "";
+                }
+                else
+                {
+                    bt_remove.IsEnabled = false;
+                    bt_modify.IsEnabled = false;
+                    bt_save.IsEnabled = true;
+                    this.Title = "New " + Utils.getEnumDescription(DboCustomTag.TagRelevance.PERSON);
+                }
+            }
+        }
+
+
+        public bool doMatching
+        {
+            get
+            {
+                return matchingActive;
+            }
+            set
+            {
+                try
+                {
+                    matchingActive = value;
+
+                    if (matchingActive)
+                    {
+                        string actorsNfo = (modifyMode) ? _this.modifyPerson.name : StdUtils.GetVisibleTextFromWeb(_this.tb_imdb.Text);
+
+                        if (actorsNfo != null)
+                        {
+                            string actorFolder = Preferences.GetThumbnailPathPerson(SQLiteClient.useSqlite, SQLiteClient.active, modifyMode ? _this.modifyPerson : new DboPerson() { name = actorsNfo });
+                            string actorCacheFolder = Preferences.GetImdbCachedThumbPathPerson(SQLiteClient.useSqlite, SQLiteClient.active, modifyMode ? _this.modifyPerson : new DboPerson() { name = actorsNfo });
+
+                            DetectRecordings.NfoImdbNameListMatcher matchingHandler = new DetectRecordings.NfoImdbNameListMatcher();
+                            bool isProcessed = matchingHandler.doProcess(actorsNfo, actorFolder, actorCacheFolder, null); //null = don't search for renamed files
+
+                            string imdbId = DBHelper.NFO.getImdbId(actorsNfo);
+                            string thumbPathInCache = matchingHandler.getMatchedThumb(imdbId);
+                            string imdbName = matchingHandler.getMatchedName(imdbId);
+
+                            if (thumbPathInCache != null)
+                                Dispatcher.Invoke((Action)delegate ()
+                                {
+                                    tb_imdb.Text = IMDB.PREFIX + imdbId;
+
+                                    if (!Utils.showPictures)
+                                        img_thumb.Source = Utils.getImageFromFile(thumbPathInCache);
+
+                                    if (!modifyMode || null == tb_name.Text || tb_name.Text.Length == 0 || tb_name.Text.EndsWith("(--)"))
+                                        tb_name.Text = imdbName + " (" + Utils.getDateTimeFromSec(double.Parse(imdbId)).Year + ")";
+
+                                    img_thumb.Opacity = 1;
+                                });
+                        }
+                    }
+                }
+                catch (Exception exc)
+                {
+                    Log.Error("matching IMDB: " + exc.Message);
+                }
+            }
+        }
+
+
+        public DboPerson Response //person_WND_RESPONSE
+        {
+            get
+            {
+                userClickWasLastAction = true;
+                if (comboBox.SelectedItem != null) try
+                    { //last item could be selected
+                        DboPerson dc = (DboPerson)comboBox.SelectedItem;
+
+                        if (null != dc)
+                        {
+                            modifyPerson.personType = DboPerson.PersonType.SERIAL_ACTOR;
+
+                            modifyPerson.id = dc.id;
+                            modifyPerson.name = tb_name.Text;
+                            modifyPerson.imdb = tb_imdb.Text.ToLower().Replace(IMDB.PREFIX, "");
+
+                            //maybe no IMDB-Entry was found
+                            if (!modifyPerson.imdb.Contains("tt"))
+                                modifyPerson.imdb = "";
+                        }
+                    }
+                    catch (Exception exc)
+                    {
+                        Log.Error("fail real quick reaction of user, but no worries: " + exc.Message);
+                    }
+                userClickWasLastAction = false;
+
+                return modifyPerson;
+            }
+            set
+            {
+                modifyPerson = value;
+            }
+        }
+
+        public void SetText(string text)
+        {
+            ShowResultText(text);
+        }
+
+        private void window_OkClick(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = true;
+            this.Close();
+        }
+
+        private void window_CancelClick(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = false;
+            this.Close();
+        }
+
+
+        private void keyDown_textBox(object sender, KeyEventArgs args)
+        {
+            if (Key.Enter == args.Key) DoAutoMatching();
+        }
+
+
+        private void btAutoMatchClick(object sender, MouseButtonEventArgs args)
+        {
+            DoAutoMatching();
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace DVR.Conversion
+{
+    using System.Runtime.CompilerServices;
+    using Utils;
+    using DetectRecordings.Projects;
+    using DetectRecordings;
+    using Services.CutList;
+
+    public class ImportVuDou : ImportBase
+    {
+        /// <summary>
+        /// Detect is static, so a track can be tested before any VuDou importer object is created.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool Detect(VideoTrack track)
+        {
+            return false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Run()
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using Services;
+
+namespace DVR.DetectRecordings.TS
+{
+    /// <summary>
+    /// Informations of Program Map Table
+    /// </summary>
+    public struct PMT
+    {
+        /// <summary>
+        /// PCR PiD
+        /// </summary>
+        public long PID;
+        /// <summary>
+        /// Associated Program of this PMT
+        /// </summary>
+        public long Program_Number;
+    }
+
+    /// <summary>
+    /// Details of Program Map Table, follows "struct PMT".
+    /// </summary>
+    public struct PMT_Stream
+    {
+        /// <summary>
+        /// PID stream ID = 0x1B, 0x03,....
+        /// </summary>
+        public int stream_type;
+        /// <summary>
+        /// Associates PID filter : 0x0FFF
+        /// </summary>
+        public int elementary_PID;
+        /// <summary>
+        /// Descriptor lenght
+        /// </summary>
+        public int ES_info_length;
+        /// <summary>
+        /// Language descriptor
+        /// </summary>
+        public LanguageDescriptor descriptor;
+        /// <summary>
+        /// DVB Subtitle page index
+        /// </summary>
+        public int DvbSub_composition_page_id;
+    }
+}

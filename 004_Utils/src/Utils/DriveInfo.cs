@@ -1,0 +1,533 @@
+namespace Utils
+{
+  using System;
+  using System.Collections.Generic;
+  using System.Runtime.InteropServices;
+  using System.Text;
+  using System.IO;
+  using System.Management;
+  using System.ComponentModel;
+  using log4net;
+
+  public class DriveInfoObj
+  {
+    public string physical_signature;
+    public string physical_serial;
+    public string logical_volSerial;
+    public string volumeName;
+    public string size;
+    public string model;
+    public string serial;
+    public string tmpLetter;
+    public bool isNetDrive = false;
+
+    /// <summary>
+    /// Only physical_serial takes part, so drives that differ only in letter or volume hash alike.
+    /// </summary>
+    public override int GetHashCode()
+    {
+      unchecked // Overflow is fine, just wrap
+      {
+        int hash = 17;
+        hash = hash * 23 + (physical_serial == null ? 0 : physical_serial.GetHashCode());
+        return hash;
+      }
+    }
+  }
+
+  public class DriveInfo
+  {
+    private const int LocalDiskType = 3;
+
+    /// <summary>
+    /// Cached result of the last scan; null means no scan has finished yet.
+    /// </summary>
+    private static List<DriveInfoObj> driveInfo_internal;
+
+    /// <summary>
+    /// Set for the whole scan, so concurrent callers return the old cache instead of starting a
+    /// second scan.
+    /// </summary>
+    private static bool driveInfo_internal_busy;
+    private static List<DriveInfo.WqlData> wqlCollectionList;
+    private static DateTime CachedTime_LastCheckForDriveAdd = DateTime.MinValue;
+
+    private class WqlData
+    {
+      public ManagementObject diskObj;
+      public List<DriveInfo.DiskToPartition> wqlData;
+
+      public WqlData()
+      {
+        wqlData = new List<DriveInfo.DiskToPartition>();
+      }
+    }
+
+    private class DiskToPartition
+    {
+      public ManagementObject partition;
+      public List<ManagementBaseObject> logicalList;
+
+      public DiskToPartition()
+      {
+        logicalList = new List<ManagementBaseObject>();
+      }
+    }
+
+    #region GetVolumeInformation
+    // API for Volume Information
+    [DllImport("kernel32.dll")]
+    private static extern long GetVolumeInformation(
+      string PathName,
+      StringBuilder VolumeNameBuffer,
+      uint VolumeNameSize,
+      ref uint lpdwSerialNumber,
+      ref uint lpMaximumComponentLength,
+      ref uint lpFileSystemFlags,
+      StringBuilder lpFileSystemNameBuffer,
+      uint nFileSystemNameSize);
+    #endregion
+
+    /// <summary>
+    /// Returns the cached list unless forceRescan is set or no cache exists; an empty list is
+    /// returned when no scan has run and one is already in progress.
+    /// </summary>
+    public static List<DriveInfoObj> GetAllDrivesInfo(bool forceRescan)
+    {
+      // use driveAddDetection
+      if (!DriveInfo.driveInfo_internal_busy && DriveInfo.driveInfo_internal == null)
+      {
+        // On first use, waits four seconds for a scan that may be starting elsewhere before
+        // scanning here.
+        System.Threading.Thread.Sleep(new TimeSpan(0, 0, 4));
+      }
+
+      if (!DriveInfo.driveInfo_internal_busy && DriveInfo.driveInfo_internal == null)
+      {
+        forceRescan = true;
+      }
+
+      if (!forceRescan)
+        return DriveInfo.driveInfo_internal == null ? new List<DriveInfoObj>() : DriveInfo.driveInfo_internal;
+
+      // if forcing a rescan, clear net drives cache
+      NetDriveCache.cachedDrives.Clear();
+
+      DriveInfo.driveInfo_internal_busy = true;
+      DriveInfo.wqlCollectionList = new List<DriveInfo.WqlData>();
+
+      // get shares
+      foreach (ManagementObject wqlObj1 in new ManagementObjectSearcher(new ManagementScope(@"root\DIRECTORY\LDAP"), new ObjectQuery(@"SELECT * FROM Win32_LogicalShareAccess")).Get())
+      {
+        DriveInfo.WqlData wqlData = new WqlData();
+        DriveInfo.DiskToPartition diskToPartition = new DriveInfo.DiskToPartition();
+        try
+        {
+          ManagementObject wqlObj2 = new ManagementObject(new ManagementScope(@"\\.\root\directory\LDAP"), new ManagementPath((string)wqlObj1.Properties["Element"].Value), new ObjectGetOptions());
+          wqlData.diskObj = wqlObj2;
+          diskToPartition.logicalList.Add(wqlObj2);
+          wqlData.wqlData.Add(diskToPartition);
+          wqlCollectionList.Add(wqlData);
+        }
+        catch
+        {
+        }
+      }
+      // remove double entrys
+      for (int i = 0; i < DriveInfo.wqlCollectionList.Count; ++i)
+      {
+        for (int j = i + 1; j < DriveInfo.wqlCollectionList.Count; ++j)
+        {
+          try
+          {
+            DriveInfo.WqlData wqlData1 = (DriveInfo.WqlData)DriveInfo.wqlCollectionList[i];
+            DriveInfo.WqlData wqlData2 = (DriveInfo.WqlData)DriveInfo.wqlCollectionList[j];
+            // Unboxing to uint throws when DriveIndex is missing, and the pair is then skipped by
+            // the catch.
+            if ((uint)wqlData1.diskObj.Properties["DriveIndex"].Value == (uint)wqlData2.diskObj.Properties["DriveIndex"].Value)
+            {
+              DriveInfo.DiskToPartition diskToPartition1 = (DriveInfo.DiskToPartition)wqlData1.wqlData[0];
+              DriveInfo.DiskToPartition diskToPartition2 = (DriveInfo.DiskToPartition)wqlData2.wqlData[0];
+              foreach (ManagementBaseObject managementBaseObject in diskToPartition2.logicalList)
+                diskToPartition1.logicalList.Add(managementBaseObject);
+              DriveInfo.wqlCollectionList.RemoveAt(j);
+              --j;
+            }
+          }
+          catch
+          {
+          }
+        }
+      }
+      foreach (DriveInfo.WqlData wqlData in DriveInfo.wqlCollectionList)
+      {
+        DriveInfo.DiskToPartition partitionList = (DriveInfo.DiskToPartition)wqlData.wqlData[0];
+        // WMI paths must have backslashes doubled inside a WQL string literal.
+        foreach (ManagementBaseObject disktodrive1 in new ManagementObjectSearcher(new ManagementScope(@"root\CIMV2"), new ObjectQuery("SELECT * FROM Win32_DiskDriveToDiskPartition WHERE Antecedent = '" + ((ManagementObject)wqlData.diskObj).Path.Path.Replace("\\", "\\\\") + "'")).Get())
+        {
+          try
+          {
+            ManagementObject wqlObj = new ManagementObject(new ManagementScope(@"\\.\root\directory\LDAP"), new ManagementPath((string)disktodrive1.Properties["Dependent"].Value), new ObjectGetOptions());
+            partitionList.partition = wqlObj;
+            DriveInfo.DiskToPartition diskToPartition = new DriveInfo.DiskToPartition();
+            diskToPartition.logicalList.Add(wqlObj);
+            wqlData.wqlData.Add(diskToPartition);
+            foreach (ManagementBaseObject disktodrive2 in new ManagementObjectSearcher(new ManagementScope(@"root\CIMV2"), new ObjectQuery("SELECT * FROM Win32_LogicalDiskToPartition WHERE Antecedent = '" + wqlObj.Path.Path.Replace("\\", "\\\\") + "'")).Get())
+            {
+              try
+              {
+                ManagementObject wqlObj1 = new ManagementObject(new ManagementScope(@"\\.\root\directory\LDAP"), new ManagementPath((string)disktodrive2.Properties["Dependent"].Value), new ObjectGetOptions());
+                diskToPartition.logicalList.Add(wqlObj1);
+              }
+              catch
+              {
+              }
+            }
+          }
+          catch
+          {
+          }
+        }
+      }
+      // Clears the cache at the start of rebuilding; readers between here and the end see a
+      // partial list.
+      DriveInfo.driveInfo_internal = new List<DriveInfoObj>();
+      DriveInfoObj drive;
+      foreach (DriveInfo.WqlData wqlData in DriveInfo.wqlCollectionList)
+      {
+        drive = new DriveInfoObj();
+        try
+        {
+          ManagementObject manageObj = (ManagementObject)wqlData.diskObj;
+          DriveInfo.DiskToPartition diskToPartition = (DriveInfo.DiskToPartition)wqlData.wqlData[0];
+          ManagementObject partition = diskToPartition.partition;
+          // Index 0 is the entry built from the share query, so its first logical object is used
+          // for each drive.
+          ManagementBaseObject wqlObj = (ManagementBaseObject)diskToPartition.logicalList[0];
+          Dictionary<string, string> diskPropDict = DriveInfo.GetPropertyList(manageObj, 0);
+          Dictionary<string, string> partitionDict = (Dictionary<string, string>)null;
+          if (partition != null)
+            partitionDict = DriveInfo.GetPropertyList(partition, 1);
+          Dictionary<string, string> controllerDict = DriveInfo.GetPropertyList(wqlObj, 2);
+          foreach (KeyValuePair<string, string> keyValuePair in controllerDict)
+          {
+            if (keyValuePair.Key != "DriveLetter")
+            {
+              DisplayResults.AddValue(keyValuePair.Key, keyValuePair.Value);
+              DisplayResults.Write();
+              DisplayResults.AddValue(keyValuePair.Key, keyValuePair.Value);
+              DisplayResults.Write();
+            }
+            else
+            {
+              DisplayResults.AddValue(keyValuePair.Key, keyValuePair.Value);
+              DisplayResults.Write();
+              DisplayResults.AddValue(keyValuePair.Key, keyValuePair.Value);
+              DisplayResults.Write();
+              if (DriveInfo.driveInfo_internal == null)
+                DriveInfo.driveInfo_internal = new List<DriveInfoObj>();
+            }
+            if (keyValuePair.Key == "DriveLetter")
+            {
+              // A null letter ends the whole scan early and returns only the drives collected so
+              // far.
+              if (keyValuePair.Value == null)
+              {
+                DriveInfo.driveInfo_internal_busy = false;
+                return DriveInfo.driveInfo_internal;
+              }
+
+              // Only network (4) and local (3) drives are kept; a missing key throws and the disk
+              // is skipped by the outer catch.
+              if (controllerDict["DriveType"] == "4" || controllerDict["DriveType"] == "3") // show network drives
+              {
+                try
+                {
+                  if (controllerDict["DriveType"] == "4")
+                  {
+                    drive.isNetDrive = true;
+                  }
+                  else
+                  {
+                    drive.logical_volSerial = controllerDict["VolumeSerialNumber"];
+                  }
+                  drive.model = diskPropDict["Model"];
+                  drive.physical_signature = diskPropDict["Signature"];
+                  drive.physical_serial = diskPropDict["SerialNumber"];
+                  // partitionDict is null when no partition was found; the throw is caught and the
+                  // drive is still added with the fields set so far.
+                  drive.serial = partitionDict["SerialNumber"];
+                  drive.size = controllerDict["Size"];
+                  drive.model = diskPropDict["Model"];
+                  drive.serial = partitionDict["SerialNumber"];
+                  drive.tmpLetter = controllerDict["DriveLetter"];
+                  drive.volumeName = controllerDict["VolumeName"];
+                }
+                catch
+                {
+                }
+                DriveInfo.driveInfo_internal.Add(drive);
+              }
+            }
+          }
+        }
+        catch
+        {
+        }
+      }
+      DriveInfo.driveInfo_internal_busy = false;
+      return DriveInfo.driveInfo_internal;
+    }
+
+    /// <summary>
+    /// Never returns null: UNC paths give an empty object, and unknown drives get a localized
+    /// "unavailable" volume name.
+    /// </summary>
+    public static DriveInfoObj GetDriveInfo(string volume)
+    {
+      // if UNC return empty driveInfo
+      if (!Utils.FileIO.IsExtensionPath(volume) && volume.StartsWith(@"\\"))
+      {
+        return new DriveInfoObj();
+      }
+
+      List<DriveInfoObj> allDrivesInfo = DriveInfo.GetAllDrivesInfo(false);
+      DriveInfoObj driveInfoObj1;
+      string str1;
+
+      if (!Utils.FileIO.IsExtensionPath(volume)
+        && (!volume.StartsWith(@"\\") || volume.Contains(@"\\?\"))
+        && Utils.FileIO.IsWin81Path(volume, 1))
+      {
+        // Any input of two or more characters is reduced to its first two, e.g. "D:\Movies"
+        // becomes "D:".
+        if (volume.Length >= 2 || (volume.Length >= 1 && !Utils.FileIO.IsFixedDrive(volume + "\\")))
+        {
+          str1 = volume.Substring(0, 2);
+        }
+        else
+        {
+          Interop.WIN32_FILE_ATTRIBUTE_DATA win32FileAttributeData;
+          Interop.GetFileAttributesEx("\\\\?\\Volume\\" + volume, 0, out win32FileAttributeData);
+          // Get DriveInfo.WIN32_FILE_ATTRIBUTE_DATA Structure
+          DriveInfoObj driveInfoObj2 = new DriveInfoObj();
+          var ulSize = new StringBuilder(256);
+          uint serialNumber = 0;
+          uint maxComponentLength = 0;
+          uint fileSystemFlags = 0;
+          var bSuccess = GetVolumeInformation("\\\\?\\Volume\\" + volume, ulSize, 256, ref serialNumber, ref maxComponentLength, ref fileSystemFlags, null, 0);
+          if (bSuccess != 0L)
+          {
+            driveInfoObj2.volumeName = ulSize.ToString();
+          }
+          // Formatted as eight hex digits, e.g. 0x1A2B becomes "00001A2B".
+          driveInfoObj2.physical_serial = win32FileAttributeData.vol_serial.volumeid.ToString("X8");
+          driveInfoObj1 = driveInfoObj2;
+          return driveInfoObj1;
+        }
+      }
+      else
+      {
+        str1 = volume;
+      }
+
+      // Runs only once; the body always returns.
+      for (;;)
+      {
+        driveInfoObj1 = new DriveInfoObj();
+        if (str1.Length < 2)
+        {
+          if (!Utils.FileIO.IsRemovableDrive(volume))
+          {
+            driveInfoObj1.volumeName = Localization4Server.GetLocalizedString("476"); // Nicht verfuegbares Volume
+          }
+        }
+        else
+        {
+          if (str1.Length == 2)
+            str1 += "\\";
+          else if (!str1.EndsWith("\\"))
+            str1 += "\\";
+          // Matches on the letter from volume, not str1, uppercased, e.g. "d:" becomes "D:".
+          string str2 = volume.Substring(0, 2).ToUpper();
+          try
+          {
+            foreach (DriveInfoObj driveInfoObj2 in allDrivesInfo)
+            {
+              if (driveInfoObj2.tmpLetter == str2)
+              {
+                driveInfoObj1.isNetDrive = driveInfoObj2.isNetDrive;
+                driveInfoObj1.logical_volSerial = driveInfoObj2.logical_volSerial;
+                driveInfoObj1.model = driveInfoObj2.model;
+                driveInfoObj1.physical_serial = driveInfoObj2.physical_serial;
+                driveInfoObj1.physical_signature = driveInfoObj2.physical_signature;
+                driveInfoObj1.serial = driveInfoObj2.serial;
+                driveInfoObj1.size = driveInfoObj2.size;
+                driveInfoObj1.tmpLetter = driveInfoObj2.tmpLetter;
+                driveInfoObj1.volumeName = driveInfoObj2.volumeName;
+              }
+            }
+            if (string.IsNullOrEmpty(driveInfoObj1.volumeName) && Utils.FileIO.IsFloppyDrive(volume))
+            {
+              driveInfoObj1.volumeName = Localization4Server.GetLocalizedString("480"); // Nicht verfuegbar, keine Diskette eingelegt. 
+            }
+          }
+          catch
+          {
+          }
+          if (volume != null && string.IsNullOrWhiteSpace(driveInfoObj1.volumeName) && !Utils.FileIO.IsRemovableDrive(volume))
+          {
+            driveInfoObj1.volumeName = Localization4Server.GetLocalizedString("476"); // Nicht verfuegbares Volume
+          }
+        }
+        return driveInfoObj1;
+      }
+    }
+
+    /// <summary>
+    /// objectType 0 reads a disk, 1 a partition, 2 a logical disk; a null Model or SerialNumber,
+    /// and in case 1 a null VolumeSerialNumber, Description or Size, stops reading the remaining
+    /// fields.
+    /// </summary>
+    private static Dictionary<string, string> GetPropertyList(ManagementBaseObject wqlObj, int objectType)
+    {
+      Dictionary<string, string> dictionary = new Dictionary<string, string>();
+      switch (objectType)
+      {
+        case 0:
+          try
+          {
+            if (wqlObj.Properties["Signature"].Value != null)
+              dictionary.Add("Signature", wqlObj.Properties["Signature"].Value.ToString());
+            if (wqlObj.Properties["Model"].Value == null)
+              break;
+            if (wqlObj.Properties["Model"].Value != null)
+              dictionary.Add("Model", wqlObj.Properties["Model"].Value.ToString());
+            if (wqlObj.Properties["SerialNumber"].Value == null)
+              break;
+            if (wqlObj.Properties["SerialNumber"].Value != null)
+              dictionary.Add("SerialNumber", wqlObj.Properties["SerialNumber"].Value.ToString());
+            if (wqlObj.Properties["Size"].Value != null)
+              dictionary.Add("Size", wqlObj.Properties["Size"].Value.ToString());
+            if (wqlObj.Properties["Partitions"].Value != null)
+              dictionary.Add("Partitions", wqlObj.Properties["Partitions"].Value.ToString());
+            if (wqlObj.Properties["Description"].Value != null)
+              dictionary.Add("Description", wqlObj.Properties["Description"].Value.ToString());
+            if (wqlObj.Properties["DeviceID"].Value != null)
+            {
+              dictionary.Add("DeviceID", wqlObj.Properties["DeviceID"].Value.ToString());
+              break;
+            }
+            break;
+          }
+          catch
+          {
+            break;
+          }
+        case 1:
+          try
+          {
+            if (wqlObj.Properties["SerialNumber"].Value != null)
+              dictionary.Add("SerialNumber", wqlObj.Properties["SerialNumber"].Value.ToString());
+            if (wqlObj.Properties["DeviceID"].Value != null)
+              dictionary.Add("DeviceID", wqlObj.Properties["DeviceID"].Value.ToString());
+            if (wqlObj.Properties["VolumeSerialNumber"].Value == null)
+              break;
+            if (wqlObj.Properties["VolumeSerialNumber"].Value != null)
+              dictionary.Add("VolumeSerialNumber", wqlObj.Properties["VolumeSerialNumber"].Value.ToString());
+            if (wqlObj.Properties["Description"].Value == null)
+              break;
+            if (wqlObj.Properties["Description"].Value != null)
+              dictionary.Add("Description", wqlObj.Properties["Description"].Value.ToString());
+            if (wqlObj.Properties["Size"].Value == null)
+              break;
+            if (wqlObj.Properties["Size"].Value != null)
+              dictionary.Add("Size", wqlObj.Properties["Size"].Value.ToString());
+            if (wqlObj.Properties["Index"].Value != null)
+            {
+              dictionary.Add("Index", wqlObj.Properties["Index"].Value.ToString());
+              break;
+            }
+            break;
+          }
+          catch
+          {
+            break;
+          }
+        case 2:
+          try
+          {
+            dictionary.Add("DriveLetter", wqlObj["DriveLetter"].ToString());
+          }
+          catch
+          {
+          }
+
+          if (wqlObj.Properties["Description"].Value != null)
+            dictionary.Add("Description", wqlObj.Properties["Description"].Value.ToString());
+          if (wqlObj.Properties["DriveType"].Value != null)
+            dictionary.Add("DriveType", wqlObj.Properties["DriveType"].Value.ToString());
+          if (wqlObj.Properties["Size"].Value != null)
+            dictionary.Add("Size", wqlObj.Properties["Size"].Value.ToString());
+          if (wqlObj.Properties["VolumeName"].Value != null)
+            dictionary.Add("VolumeName", wqlObj.Properties["VolumeName"].Value.ToString());
+          if (wqlObj.Properties["VolumeSerialNumber"].Value != null)
+            dictionary.Add("VolumeSerialNumber", wqlObj.Properties["VolumeSerialNumber"].Value.ToString());
+          else
+            dictionary.Add("VolumeSerialNumber", GetVolumeSerialNumber(wqlObj.Properties["DriveLetter"].Value.ToString()));
+          break;
+      }
+      return dictionary;
+    }
+
+    /// <summary>
+    /// Remembers only one volume, for ten seconds, so the fallback does not redo the lookup for
+    /// every property read.
+    /// </summary>
+    private static class SerialFromVolumeNameCache
+    {
+      private static string lastCachedVolumeName = "";
+      private static DateTime lastCachedTime = DateTime.Now;
+      private static DriveInfoObj lastCachedDriveInfo = null;
+
+      public static DriveInfoObj Read(string volumeName)
+      {
+        var max_age = new TimeSpan(0, 0, 10);
+
+        if ((DateTime.Now - lastCachedTime) < max_age && lastCachedVolumeName == volumeName)
+        {
+          return lastCachedDriveInfo;
+        }
+
+        return null;
+      }
+
+      public static void Write(string volumeName, DriveInfoObj driveInfo)
+      {
+        lastCachedVolumeName = volumeName;
+        lastCachedTime = DateTime.Now;
+        lastCachedDriveInfo = driveInfo;
+      }
+    }
+
+    private static string GetVolumeSerialNumber(string volumeName)
+    {
+      DriveInfoObj d = SerialFromVolumeNameCache.Read(volumeName);
+      if (d != null)
+      {
+        return d.logical_volSerial;
+      }
+
+      DriveInfoObj driveInfo = GetDriveInfo(volumeName);
+
+      if (driveInfo != null) {
+        SerialFromVolumeNameCache.Write(volumeName, driveInfo);
+
+        return driveInfo.logical_volSerial;
+      }
+
+      // Only reached if GetDriveInfo returns null, which its shown paths never do.
+      return "";
+    }
+  }
+}
