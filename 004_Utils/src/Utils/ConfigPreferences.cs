@@ -70,7 +70,7 @@ namespace Utils
 
           // Repeated saves with unchanged settings are reverted to the parent, so only real
           // differences reach the file.
-          if (UserConfig.Sections["SettingsPreferences"].SectionInformation.IsModified)
+          if (((SettingsSection)UserConfig.Sections["SettingsPreferences"]).IsModified())
           {
             var settingsPreferences = Utils.Preferences.Settings;
             GlobalSettings gsNew = new GlobalSettings();

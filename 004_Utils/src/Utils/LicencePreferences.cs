@@ -119,4 +119,68 @@ namespace Utils
       }
     }
   }
+
+  /// <summary>
+  /// Section "LicencePreferences"; attribute names are the keys in the file. Nothing has a default
+  /// beyond its type's.
+  /// </summary>
+  [System.Reflection.Obfuscation(Exclude = true, ApplyToMembers = true)]
+  internal class LicenceSection : System.Configuration.ConfigurationSection
+  {
+    [System.Configuration.ConfigurationProperty("CustomerId")]
+    public uint CustomerId
+    {
+      get { return (uint)this["CustomerId"]; }
+      set { this["CustomerId"] = value; }
+    }
+
+    [System.Configuration.ConfigurationProperty("CustomerIdComp2")]
+    public uint CustomerIdComp2
+    {
+      get { return (uint)this["CustomerIdComp2"]; }
+      set { this["CustomerIdComp2"] = value; }
+    }
+
+    [System.Configuration.ConfigurationProperty("CustomerIdRecode1")]
+    public uint CustomerIdRecode1
+    {
+      get { return (uint)this["CustomerIdRecode1"]; }
+      set { this["CustomerIdRecode1"] = value; }
+    }
+
+    [System.Configuration.ConfigurationProperty("LicenceKey")]
+    public string LicenceKey
+    {
+      get { return (string)this["LicenceKey"]; }
+      set { this["LicenceKey"] = value; }
+    }
+
+    [System.Configuration.ConfigurationProperty("LicenceName")]
+    public string LicenceName
+    {
+      get { return (string)this["LicenceName"]; }
+      set { this["LicenceName"] = value; }
+    }
+
+    [System.Configuration.ConfigurationProperty("Password")]
+    public string Password
+    {
+      get { return (string)this["Password"]; }
+      set { this["Password"] = value; }
+    }
+
+    [System.Configuration.ConfigurationProperty("TesterId")]
+    public int TesterId
+    {
+      get { return (int)this["TesterId"]; }
+      set { this["TesterId"] = value; }
+    }
+
+    [System.Configuration.ConfigurationProperty("PassCode")]
+    public string PassCode
+    {
+      get { return (string)this["PassCode"]; }
+      set { this["PassCode"] = value; }
+    }
+  }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 using Microsoft.Win32;
-using Brutus;
 using Utils;
 using System.Windows;
 
@@ -15,14 +14,16 @@ namespace Utils
     public class SettingsPreferences : Preferences
     {        
         SettingsSection Section;
+        internal GlobalSettings gsModified;
+        internal GlobalSettings gsUnmodified;
         private int _uPnPWebBufferSize;
         private bool _tmpEnableWebDebug;
 
         public SettingsPreferences()
             : base() 
         {           
-            
-
+            this.Section = (SettingsSection)Utils.Preferences.GetSection("SettingsPreferences");
+            this.gsUnmodified = new GlobalSettings(true);
         }
 
 
@@ -271,9 +272,7 @@ namespace Utils
 
         public float WatchTimeResetAtPercent
         {
-            // The stored value must be a boxed int. The int is unboxed first and then widened to
-            // float, so a boxed float or double here would throw InvalidCastException.
-            get { return (float)(int)this.Section["WatchTimeResetAtPercent"].Value; }
+            get { return (float)this.Section["WatchTimeResetAtPercent"].Value; }
             set { this.Section["WatchTimeResetAtPercent"].Value = value; }
         }
 

@@ -6,9 +6,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Security.Cryptography;
 using System.IO;
-using ICSharpCode.SharpZipLib.Tar;
 using Microsoft.Win32;
-using Microsoft.Win32.TaskScheduler;
 using System.Windows.Forms;
 using System.Windows;
 using System.Windows.Threading;
@@ -19,7 +17,6 @@ using log4net;
 using System.Windows.Documents;
 using System.Windows.Controls;
 using SevenZip;
-using DevExpress.Xpf.Editors;
 using System.Management;
 using System.ServiceProcess;
 
