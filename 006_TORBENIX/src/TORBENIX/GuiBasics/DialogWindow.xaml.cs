@@ -365,7 +365,7 @@ namespace TORBENIX.GuiBasics
                             if(text[i + 1] == '/' && text[i + 2] == 's'
                                 && text[i + 3] == 'c' && text[i + 4] == 'r'
                                              && text[i + 5] == 'i' && text[i + 6] == 'p'
-                                             && text[i + 7] == 't' && text[i + 8] == '>')
+                                             && text[i + 7] == 't' && text.Length > i + 8 && text[i + 8] == '>')
                             {
                                 isTagClosed = true;
                                 isScriptStylePart = true;
@@ -498,7 +498,7 @@ namespace TORBENIX.GuiBasics
                             {
                                 htmlTag = "</p>";
                             }
-                            else if(text[i+1] == '/' && text[i+2] == 'd' && text[i+3] == 'i' && text[i+4] == 'v')
+                            else if(text[i+1] == '/' && text[i+2] == 'd' && text[i+3] == 'i' && text.Length > i+4 && text[i+4] == 'v')
                             {
                                 htmlTag = "</div>";
                             }
