@@ -49,8 +49,7 @@ namespace Utils
     }
 
     /// <summary>
-    /// Serialized by locking UserConfig; the lock object is replaced while locked when the file is
-    /// first created.
+    /// Serialized by locking UserConfig.
     /// </summary>
     internal static void Save()
     {
@@ -60,10 +59,8 @@ namespace Utils
         // some program may save the general settings multiple times during starting.
         if (!UserConfig.HasFile)
         {
-          // An empty file is enough to make HasFile true; the configuration is reopened so later
-          // saves target the new file.
-          File.Create(configMap.ExeConfigFilename).Dispose();
-          UserConfig = ConfigurationManager.OpenMappedExeConfiguration(Preferences.configMap, ConfigurationUserLevel.None);
+          // Save below creates the file; its folder must exist first.
+          Directory.CreateDirectory(Preferences.DataFolder);
         }
         else
         {

@@ -55,7 +55,7 @@ namespace Utils
     /// </summary>
     public static bool IsWin81Path(string path, int minLength)
     {
-      return path.Length >= minLength && path.Length > 0 && char.IsLetter(path[0]) && (path.Length == 1 || path[1] == ':');
+      return path.Length >= System.Math.Max(minLength, 1) && char.IsLetter(path[0]) && (path.Length == 1 || path[1] == ':');
     }
 
     public static bool IsFixedDrive(string path)
