@@ -15,6 +15,9 @@ namespace Utils
     {        
         SettingsSection Section;
         internal GlobalSettings gsModified;
+        /// <summary>
+        /// The settings as nothing has modified them: their defaults, which Save reverts to.
+        /// </summary>
         internal GlobalSettings gsUnmodified;
         private int _uPnPWebBufferSize;
         private bool _tmpEnableWebDebug;
