@@ -18,6 +18,8 @@ public class SQLiteDatabase
     private SQLiteCommand _command;
     private static int _connectionCount = 0;
 
+    internal SQLiteConnection Connection { get { return _connection; } }
+
     #endregion [ ACCESSORS ]
 
     #region [ STATIC ]
@@ -242,6 +244,7 @@ public class SQLiteDatabase
         Insert("User", data );
 
         /* store the current db version */
+        ExecuteNonQuery("create table version (version TEXT)");
         data.Clear();
         data["version"] = dbDate;
         Insert("version", data);

@@ -674,7 +674,7 @@ namespace Database
     private int strHdd2char(string hashCode)
     {
       string sHashCode = hashCode;
-      int iHashCode = int.Parse(sHashCode, System.Globalization.NumberStyles.AllowHexSpecifier);
+      uint iHashCode = uint.Parse(sHashCode, System.Globalization.NumberStyles.AllowHexSpecifier);
       int drive = (int)((iHashCode >> 0x1C) * 26 / 16);
       return 65 + drive;
     }
@@ -682,12 +682,12 @@ namespace Database
     public int Save()
     {
       string query = "";
-      // A new archive leaves out archive_id so the database assigns one. An existing archive is
-      // rewritten in full by REPLACE.
+      // A new archive writes archive_id 0 as NULL so the database assigns one. An existing archive
+      // is rewritten in full by REPLACE.
       if (archive_id == 0)
       {
         query = "REPLACE INTO archives (  "
-                 + " possibleMetaIds," +
+                 + " archive_id, possibleMetaIds," +
                   " meta_id,          " +
                   " techDuration, " +
                   " hashHdd,          " +
@@ -708,7 +708,7 @@ namespace Database
                   " size,             " +
                   " importDateTime    " +
                   ") VALUES (  " +
-                  "@possibleMetaIds," +
+                  "NULLIF(@archive_id, 0), @possibleMetaIds," +
                   "@meta_id," +
                   "@techDuration," +
                   "@hashHdd," +
@@ -779,18 +779,19 @@ namespace Database
                   ");";
       }
       // A string longer than its limit is cut to the limit minus one. For pat, 5000 characters
-      // become 4095, while exactly 4096 are kept as they are.
-      string pD = pat?.Length > 4096 ? pat.Substring(0, 4095) : pat;
-      string pM = pmt?.Length > 4096 ? pmt.Substring(0, 4095) : pmt;
-      string tVD = techVideo?.Length > 1024 ? techVideo.Substring(0, 1023) : techVideo;
-      string tOD = techOthers?.Length > 1024 ? techOthers.Substring(0, 1023) : techOthers;
-      string tFD = techFileformat?.Length > 64 ? techFileformat.Substring(0, 63) : techFileformat;
-      string tAD = techAudios?.Length > 256 ? techAudios.Substring(0, 255) : techAudios;
-      DbConnection.ExecuteNonQuery(ref query, archive_id, possibleMetaIds, meta_id, techDuration, hashHdd, hashFile,
-        tFD, tVD, tAD, tOD, _status, flags, flagComments, flagColor, storageType, storagePlace, storagePlaceSegments,
+      // become 4095, while exactly 4096 are kept as they are. Nulls are written as "" because
+      // LoadFromRow casts every text column to string.
+      string pD = pat?.Length > 4096 ? pat.Substring(0, 4095) : pat ?? "";
+      string pM = pmt?.Length > 4096 ? pmt.Substring(0, 4095) : pmt ?? "";
+      string tVD = techVideo?.Length > 1024 ? techVideo.Substring(0, 1023) : techVideo ?? "";
+      string tOD = techOthers?.Length > 1024 ? techOthers.Substring(0, 1023) : techOthers ?? "";
+      string tFD = techFileformat?.Length > 64 ? techFileformat.Substring(0, 63) : techFileformat ?? "";
+      string tAD = techAudios?.Length > 256 ? techAudios.Substring(0, 255) : techAudios ?? "";
+      DbConnection.ExecuteNonQuery(ref query, archive_id, possibleMetaIds ?? "", meta_id, techDuration, hashHdd ?? "", hashFile ?? "",
+        tFD, tVD, tAD, tOD, _status, flags, flagComments ?? "", flagColor, storageType ?? "", storagePlace ?? "", storagePlaceSegments ?? "",
         pD, pM, size, TimeHelper.DateTimeToInt(importDateTime));
-      // The new id is found by matching every written column. It uses the truncated values, since
-      // those are what the stored row holds.
+      // The new id is found by matching every written column, the newest row first. It uses the
+      // truncated values, since those are what the stored row holds.
       if (archive_id == 0)
       {
         archive_id = (int)DbConnection.GetValue("SELECT archive_id FROM archives WHERE " +
@@ -813,23 +814,24 @@ namespace Database
                                                    " AND pat=?" +
                                                    " AND pmt=?" +
                                                    " AND size=?" +
-                                                   " AND importDateTime=?"
-                                                   , possibleMetaIds
+                                                   " AND importDateTime=?" +
+                                                   " ORDER BY archive_id DESC"
+                                                   , possibleMetaIds ?? ""
                                                    , meta_id
                                                    , techDuration
-                                                   , hashHdd
-                                                   , hashFile
+                                                   , hashHdd ?? ""
+                                                   , hashFile ?? ""
                                                    , tFD
                                                    , tVD
                                                    , tAD
                                                    , tOD
                                                    , _status
                                                    , flags
-                                                   , flagComments
+                                                   , flagComments ?? ""
                                                    , flagColor
-                                                   , storageType
-                                                   , storagePlace
-                                                   , storagePlaceSegments
+                                                   , storageType ?? ""
+                                                   , storagePlace ?? ""
+                                                   , storagePlaceSegments ?? ""
                                                    , pD
                                                    , pM
                                                    , size

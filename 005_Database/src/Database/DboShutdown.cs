@@ -75,7 +75,7 @@ namespace Database
           {
             try
             {
-              DateTime shutdownTime = upcommingDt.AddHours(double.Parse(part));
+              DateTime shutdownTime = upcommingDt.AddHours(double.Parse(part, System.Globalization.CultureInfo.InvariantCulture));
               if (shutdownTime > DateTime.Now)
               {
                 return shutdownTime;
@@ -144,7 +144,7 @@ namespace Database
           double hours;
           // An empty day is allowed but an empty part is not, so "22;" fails. Hours must lie in
           // [0, 24).
-          if (!double.TryParse(part, out hours) || hours < 0 || hours >= 24)
+          if (!double.TryParse(part, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out hours) || hours < 0 || hours >= 24)
           {
             return false;
           }

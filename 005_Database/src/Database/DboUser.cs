@@ -74,6 +74,7 @@ namespace Database
         // Konstruktor: neuer, noch nicht geschriebener Datensatz
         public DboUser()
         {
+            _saveEnabled = true;
         }
 
         // Konstruktor: schon bestehender Datensatz

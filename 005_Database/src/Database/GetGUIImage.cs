@@ -38,10 +38,10 @@ namespace Database
       {
         return null;
       }
-      int size = (int)new System.IO.FileInfo(source).Length;
       byte[] bytes;
       try
       {
+        int size = (int)new System.IO.FileInfo(source).Length;
         using (var fs = File.OpenRead(source))
         {
           bytes = new byte[size];

@@ -37,35 +37,32 @@ namespace Datafile
         {
             string str = "";
             string strPart = "";
+            int indents = 0;
             foreach (SearchItemParamObj oParam in siParams)
             {
                 if (oParam.SearchFor == "Group_by")
                 {
-                    strPart = "0 < (select count(";
+                    strPart = "0 " + (oParam.Operator == "<>" ? "=" : "<") + " (select count(";
                 }
                 else
                 {
+                    indents += oParam.IsIndent ? 1 : 0;
                     strPart = (oParam.IsIndent ? " ( " : "") + (oParam.IsNot == "yes" ? "not" : "");
                     strPart = strPart + " (" + oParam.SearchFor + " " + oParam.Operator;
                     if (oParam.Operator.StartsWith("in"))
                     {
                         strPart = strPart + " ( " + oParam.Value + ") )";
                     }
-                    else if (oParam.ValueDatatype == "string")
-                    {
-                        strPart = strPart + oParam.Value;
-                    }
                     else
                     {
                         strPart = strPart + "'" + oParam.Value + "')";
                     }
                 }
-                strPart += oParam.SearchFor == "Group_by" ? " )" +
-                    (oParam.Operator == "<>" ? "<>" : "=") +
-                    " (select count() from user_meta where user_id in ("
+                strPart += oParam.SearchFor == "Group_by" ? "*) from userMeta where userMeta.meta_id = meta.meta_id and user_id in ("
                     + StringExt.ListToStr(user_id_list, false) + "))" : "";
-                str = str + oParam.AndOr + strPart;
+                str = str + " " + oParam.AndOr + " " + strPart;
             }
+            str += new string(')', indents);
             str = str.TrimStart(new Char[] { ' ' });
             if (str.StartsWith("and "))
                 str = str.Remove(0, 3);
@@ -93,7 +90,7 @@ namespace Datafile
             writer.WriteStartDocument();
             writer.WriteStartElement("root");
 
-            writer.WriteStartElement("qplayWeb+Plus");
+            writer.WriteStartElement("qplayWebPlus");
             writer.WriteAttributeString("fileVersion", Web.MediaServerName + " V" + Web.MediaServerVersion);
             writer.WriteEndElement();
 
