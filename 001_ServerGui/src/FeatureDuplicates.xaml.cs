@@ -2,10 +2,10 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using vhDatePicker;
 using System.Windows.Media.Effects;
 using System.IO;
 using Database;
+using Utils;
 using Microsoft.Win32;
 
 
@@ -87,8 +87,7 @@ namespace ServerGui
                 Log.Info("Remove Duplicates failed!");
             }
 
-            this.DialogResult = true;
-            this.Close();
+            this.Visibility = Visibility.Collapsed;
         }
     }
 }

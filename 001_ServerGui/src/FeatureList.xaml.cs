@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -15,6 +17,33 @@ namespace ServerGui
     {
         public static FeatureList FeatureListInstance = null;
 
+        /// <summary>
+        /// The recordings (id_recording) that the panel lists.
+        /// </summary>
+        public List<object> recIDs = new List<object>();
+
+        /// <summary>
+        /// The listed recordings that are watched.
+        /// </summary>
+        public List<object> watchedRecIDs
+        {
+            get
+            {
+                List<object> watched = new List<object>();
+                QueryResult qr = new QueryResult(PostgreSQL.db, "SELECT DISTINCT id_recording FROM tvbrowser WHERE watched AND id_recording = ANY(@p0)",
+                    recIDs.Select(Convert.ToInt32).ToArray());
+                QueryResultRow row;
+                while ((row = qr.getResultRow()) != null)
+                    watched.Add(row["id_recording"]);
+                return watched;
+            }
+        }
+
+        public Window ownerWnd
+        {
+            get { return Window.GetWindow(this); }
+        }
+
 
         public static string GetQryInPart(ConsideredVideos videos)
         {
@@ -23,8 +52,8 @@ namespace ServerGui
                 case ConsideredVideos.SELECTED: if (null == FeatureList.FeatureListInstance || null == FeatureList.FeatureListInstance.recIDs ||
                             0 == FeatureList.FeatureListInstance.recIDs.Count) return "";
                     else return string.Join(",", FeatureList.FeatureListInstance.recIDs);
-                case ConsideredVideos.FILTERED: if (null == WndMain.localizer.sqlGetFilterActivity || "" == WndMain.localizer.sqlGetFilterActivity) return "";
-                    return WndMain.localizer.sqlGetFilterActivity;
+                case ConsideredVideos.FILTERED: if (null == MainWindow.localizer.sqlGetFilterActivity || "" == MainWindow.localizer.sqlGetFilterActivity) return "";
+                    return MainWindow.localizer.sqlGetFilterActivity;
                 case ConsideredVideos.ALL: return string.Format(Preferences.isDebug ? @" select id_recording FROM (SELECT id_recording FROM ""recording"" WHERE file_exists LIMIT {0}) t1" : @" select id_recording FROM (SELECT id_recording FROM ""recording"" WHERE file_exists) t1",
                     Preferences.isDebug ? 10 : PostgreSQL.totalActiveTvRecordings);
                 default: return "";
@@ -38,7 +67,7 @@ namespace ServerGui
             {
                 case ConsideredVideos.SELECTED: return (null == FeatureList.FeatureListInstance || null == FeatureList.FeatureListInstance.recIDs ?
                             0 : FeatureList.FeatureListInstance.recIDs.Count);
-                case ConsideredVideos.FILTERED: return WndMain.localizer.lastDlgRecordsFoundQry;
+                case ConsideredVideos.FILTERED: return MainWindow.localizer.lastDlgRecordsFoundQry;
                 case ConsideredVideos.ALL: return PostgreSQL.totalActiveTvRecordings;
                 default: return 0;
             }
@@ -48,6 +77,7 @@ namespace ServerGui
         public FeatureList()
         {
             InitializeComponent();
+            FeatureListInstance = this;
         }
 
 
@@ -91,13 +121,13 @@ namespace ServerGui
             {
                 if (dialog.FileName.ToLower().EndsWith(".vpl"))
                 {
-                    Hide();
+                    CloseFeatureList();
                     Publishing.Playlist playlist = Publishing.Playlist.Load(dialog.FileName);
                 }
             };
             dialog.InitialDirectory = tempFolder;
-            dialog.Title = WndMain.localizer.get("menuFileOpen");
-            dialog.Filter = WndMain.localizer.get("plFilterPlaylist") + " |*.vpl";
+            dialog.Title = MainWindow.localizer.get("menuFileOpen");
+            dialog.Filter = MainWindow.localizer.get("plFilterPlaylist") + " |*.vpl";
             dialog.ShowDialog(this.ownerWnd);
         }
 
@@ -129,14 +159,15 @@ namespace ServerGui
 
                     FeatureList.FeatureListInstance.recIDs.AddRange(res);
                     dgv.ItemsSource = FeatureList.FeatureListInstance.recIDs;
+                    dgv.Items.Refresh();
                     txt_copyTargetFolder.Text = dialog.FileName;
                     txt_copyTargetFolder.Background = System.Windows.Media.Brushes.LightGreen;
-                    DVRprovider.ownerWindow.activateManipulationNeeded();
+                    MainWindow.localizer.activateManipulationNeeded();
                 }
             };
             dialog.InitialDirectory = Utils.Preferences.shareFolder + "Temp\\";
-            dialog.Title = WndMain.localizer.get("snapshotPlaylistTypesBackup");
-            dialog.Filter = WndMain.localizer.get("plFilterSnapshotPlaylist");
+            dialog.Title = MainWindow.localizer.get("snapshotPlaylistTypesBackup");
+            dialog.Filter = MainWindow.localizer.get("plFilterSnapshotPlaylist");
             dialog.ShowDialog(this.ownerWnd);
         }
 

@@ -8,6 +8,7 @@ using System.Data;
 using System.IO;
 using Microsoft.Win32;
 using Database;
+using Utils;
 
 namespace ServerGui
 {
@@ -24,8 +25,13 @@ namespace ServerGui
             InitializeComponent();
         }
 
+        public Window ownerWnd
+        {
+            get { return Window.GetWindow(this); }
+        }
 
-        private void exportTypeChanged(object sender, DependencyPropertyChangedEventArgs e)
+
+        private void exportTypeChanged(object sender, RoutedEventArgs e)
         {
             RadioButton rb = ((RadioButton)sender);
             if (rb.IsChecked == true)
@@ -59,7 +65,7 @@ namespace ServerGui
 
             int count = FeatureList.GetQryInPartAmounts(videos);
 
-            int exportType = Convert.ToInt32(((RadioButton)FeatureListExport.FindChild(typeof(RadioButton), this, "rbType")).Tag);
+            int exportType = Convert.ToInt32(rbType.Children.OfType<RadioButton>().First(rb => rb.IsChecked == true).Tag);
 
             List<DboUserRecordingData> userData = new List<DboUserRecordingData>();
 
@@ -111,14 +117,14 @@ namespace ServerGui
 
                 if (msData.ResultDataTable.Rows.Count == 0)
                 {
-                    MovingPicturesHelper.ShowMessageBox(WndMain.localizer.get("rescanLstNoMS"), WndMain.localizer.get("searchMovieNoHitsTitle"));
+                    MovingPicturesHelper.ShowMessageBox(MainWindow.localizer.get("rescanLstNoMS"), MainWindow.localizer.get("searchMovieNoHitsTitle"));
                     return;
                 }
 
                 if (msData.ResultDataTable.Columns.Contains("watched"))
                 {
-                    int indexUnwatched = -1;
-                    int indexWatched = -1;
+                    DataRow rowUnwatched = null;
+                    DataRow rowWatched = null;
 
                     string textUnwatched = this.txt2set.Text.Split(',')[0];
                     string textWatched = this.txt2set.Text.Split(',')[1];
@@ -134,10 +140,10 @@ namespace ServerGui
                             bool watched = Convert.ToBoolean(ddr["watched"]);
 
                             if (textUnwatched.Length == 0 && !watched)
-                                indexUnwatched = k;
+                                rowUnwatched = ddr;
 
                             if (textWatched.Length == 0 && watched)
-                                indexWatched = k;
+                                rowWatched = ddr;
                         }
 
                         ++k;
@@ -149,8 +155,8 @@ namespace ServerGui
                         msData.ResultDataTable.Rows.RemoveAt(delIndex);
                     }
 
-                    if (indexUnwatched > -1) msData.ResultDataTable.Rows.RemoveAt(indexUnwatched);
-                    if (indexWatched > -1) msData.ResultDataTable.Rows.RemoveAt(indexWatched);
+                    if (rowUnwatched != null) msData.ResultDataTable.Rows.Remove(rowUnwatched);
+                    if (rowWatched != null) msData.ResultDataTable.Rows.Remove(rowWatched);
                 }
 
 
@@ -180,7 +186,7 @@ namespace ServerGui
                         //check if userData contains data for all recordings in resultset
                         if (msData.ResultDataTable.Rows.Count != userData.Count)
                         {
-                            MovingPicturesHelper.ShowMessageBox("Not all recordings were scanned for user-data.", WndMain.localizer.get("searchMovieNoHitsTitle"));
+                            MovingPicturesHelper.ShowMessageBox("Not all recordings were scanned for user-data.", MainWindow.localizer.get("searchMovieNoHitsTitle"));
                             return;
                         }
 
@@ -235,12 +241,12 @@ namespace ServerGui
                 string descr = (string)((ListBoxItem)this.cb_toExport.SelectedItem).Content;
 
                 WndSaveFileDialog dialog = new WndSaveFileDialog();
-                dialog.Icon = this.Icon;
+                dialog.Icon = this.ownerWnd.Icon;
                 dialog.customEvent = (a, b) => { resultSet2Csv(msData.ResultDataTable, dialog.FileName); dialog.Close(); };
                 dialog.Title = "Save export";
                 int j = 0;
                 foreach (string filter in
-                        ((string)((RadioButton)FeatureListExport.FindChild(typeof(RadioButton), this, "rbType")).ToolTip).Split('|'))
+                        ((string)rbType.Children.OfType<RadioButton>().First(rb => rb.IsChecked == true).ToolTip).Split('|'))
                 {
                     dialog.fileTypes.Add(filter);
 

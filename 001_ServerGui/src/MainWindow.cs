@@ -380,6 +380,52 @@ namespace ServerGui
             return null;
         }
 
+        #region the main window as the feature panels reach it (WndMain.localizer, DVRprovider.ownerWindow)
+
+        private static readonly Dictionary<string, string> texts = new Dictionary<string, string>
+        {
+            { "menuFileOpen", "Open playlist" },
+            { "plFilterPlaylist", "Playlist" },
+            { "snapshotPlaylistTypesBackup", "Open snapshot" },
+            { "plFilterSnapshotPlaylist", "Snapshot (*.ms)|*.ms" },
+            { "rescanLstNoMS", "No recordings found." },
+            { "searchMovieNoHitsTitle", "No hits" }
+        };
+
+        public static MainWindow localizer
+        {
+            get { return Application.Current.MainWindow as MainWindow; }
+        }
+
+        /// <summary>
+        /// The SQL (the IN part) of the recordings that the active filter selects.
+        /// </summary>
+        public string sqlGetFilterActivity;
+
+        /// <summary>
+        /// The number of recordings that the last filter query found.
+        /// </summary>
+        public int lastDlgRecordsFoundQry;
+
+        /// <summary>
+        /// The text of the key; the key itself where there is none.
+        /// </summary>
+        public string get(string key)
+        {
+            string text;
+            return texts.TryGetValue(key, out text) ? text : key;
+        }
+
+        /// <summary>
+        /// Brings the main window to the front once the feature list holds recordings to work on.
+        /// </summary>
+        public void activateManipulationNeeded()
+        {
+            Activate();
+        }
+
+        #endregion
+
 
         private void buttonUpQueue_Click(object sender, RoutedEventArgs e)
         {
