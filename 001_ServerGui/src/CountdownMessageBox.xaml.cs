@@ -58,6 +58,21 @@ namespace ServerGui
                 default: this.Visibility = Visibility.Hidden;
                     break;
             }
+
+            status = STATUS.CountdownRuns;
+            dt = new System.Windows.Threading.DispatcherTimer { Interval = TimeSpan.FromSeconds(1) };
+            dt.Tick += tickCountdown;
+            dt.Start();
+        }
+
+        /// <summary>
+        /// Keeps why the countdown ended and closes the box; the answer is in userInteraction.
+        /// </summary>
+        private void ShowAndHandleStatus(STATUS newStatus)
+        {
+            status = newStatus;
+            dt.Stop();
+            Close();
         }
 
 

@@ -6,22 +6,24 @@ using System.Windows.Input;
 using System.Net;
 using System.Security;
 using System.Security.Principal;
-using Services;
 using System.ComponentModel;
 using UPnP_MediaServer;
 using System.Windows.Threading;
 using System.Management;
 using System.Windows.Interop;
 using Microsoft.Win32;
-using GetMetaDataLib;
 using TinyServerLib;
-using GuiBasics;
+using TORBENIX.GuiBasics;
 using System.Windows.Controls.Primitives;
+using System.Windows.Media.Effects;
+using System.Windows.Navigation;
+using System.Diagnostics;
+using System.Threading.Tasks;
 using Utils;
 
 namespace ServerGui
 {
-    public partial class MainWindow : Window
+    public partial class MainWindow : Window, IBlurEffects
     {
         /// <summary>
         /// Written as namespace-dot-type because the imported namespace and the class share the
@@ -128,7 +130,13 @@ namespace ServerGui
         #endregion
 
         public MainWindow()
-        {             
+        {
+            InitializeComponent();
+
+            _dbManager = SQLiteDatabase.SqlInstance();
+
+            // the GuiBasics dialogs blur this window and take it as their owner
+            Dialog.MainWindow = this;
         }
 
         public void OuterRefreshVideoListEntrysBecauseOfCovers(List<int> metaIdList)
@@ -150,7 +158,7 @@ namespace ServerGui
                     // Entries without an archive record are skipped rather than dereferenced. Only
                     // the first entry whose archive Id equals id is updated, because the loop
                     // breaks after it.
-                    if (dbo.dboArchive != null && dbo.dboArchive.Id == id)
+                    if (dbo.dboArchive != null && dbo.dboArchive.archive_id == id)
                     {
                         // Only properties of an existing item are replaced, not the collection
                         // itself, so assigning here does not invalidate the running enumeration.
@@ -600,6 +608,45 @@ namespace ServerGui
         private void bw_backgroundNetworkCheck_DoWork(object sender, DoWorkEventArgs e)
         {
         }
+
+        #region IBlurEffects
+
+        private const int FullTransparency = 255;
+        private int transparency = FullTransparency;
+
+        /// <summary>
+        /// 255 shows the content fully; each open GuiBasics dialog lowers it by 50, and removing
+        /// the blur restores it.
+        /// </summary>
+        public int Transparency
+        {
+            get { return transparency; }
+            set
+            {
+                transparency = Math.Max(0, Math.Min(FullTransparency, value));
+                if (Content is UIElement content)
+                    content.Opacity = (double)transparency / FullTransparency;
+            }
+        }
+
+        public Task ToggleBlurAsync(bool blur)
+        {
+            Effect = blur ? new BlurEffect() : null;
+            if (!blur)
+                Transparency = FullTransparency;
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Opens a link clicked in a GuiBasics dialog in the default browser.
+        /// </summary>
+        public void RequestNavigateHandler(object sender, RequestNavigateEventArgs args)
+        {
+            Process.Start(args.Uri.AbsoluteUri);
+            args.Handled = true;
+        }
+
+        #endregion
 
         public static class VisualTreeHelperExtensions
         {
