@@ -11,6 +11,8 @@ namespace ServerGui
         /// </summary>
         private void Application_Startup(object sender, StartupEventArgs e)
         {
+            log4net.Config.XmlConfigurator.Configure();
+
             // The static constructor of Registration makes the first call; this is the second one.
             if (!Abstract.Registration.CheckMe(true))
             {

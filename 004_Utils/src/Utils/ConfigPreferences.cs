@@ -162,6 +162,66 @@ namespace Utils
       }
     }
 
+    /// <summary>
+    /// Folder of the program, without a trailing backslash.
+    /// </summary>
+    public static string installationFolder
+    {
+      get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/'); }
+    }
+
+    /// <summary>
+    /// TemporaryFolder of the settings, else Temp under DataFolder; ends with a backslash.
+    /// </summary>
+    public static string tempFolder
+    {
+      get
+      {
+        string folder = Settings.TemporaryFolder;
+        return (string.IsNullOrEmpty(folder) ? DataFolder + "\\Temp" : folder).TrimEnd('\\') + "\\";
+      }
+    }
+
+    /// <summary>
+    /// Sub-folder of tempFolder (and folder in the zip) of the provider-data backup.
+    /// </summary>
+    public const string backupProviderFolder = "BackupProvider";
+
+    /// <summary>
+    /// DataFolder, ending with a backslash.
+    /// </summary>
+    public static string shareFolder
+    {
+      get { return DataFolder + "\\"; }
+    }
+
+    public static bool isDebug
+    {
+      get { return Settings.LogLevel >= Log.Level.Debug; }
+    }
+
+    /// <summary>
+    /// The ';'-separated folders of the ArchiveFolder setting.
+    /// </summary>
+    public static string[] storageFolders
+    {
+      get { return (Settings.ArchiveFolder ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries); }
+    }
+
+    /// <summary>
+    /// Name of the folder in each storage folder that holds the original recordings.
+    /// </summary>
+    public static string GetSandbox()
+    {
+      return "SANDBOX";
+    }
+
+    public static System.Collections.Generic.IEnumerable<string> GetSandboxes()
+    {
+      foreach (string storageFolder in storageFolders)
+        yield return storageFolder.TrimEnd('\\') + "\\" + GetSandbox();
+    }
+
     private static SettingsPreferences settings;
     private static ContentArrangementPreferences contentArrangement;
     private static LicencePreferences licence;
