@@ -36,9 +36,9 @@ namespace Database
         /// <summary>
         /// Opens a new connection; the caller disposes it.
         /// </summary>
-        public DbConnection Open()
+        public System.Data.Common.DbConnection Open()
         {
-            DbConnection connection = factory.CreateConnection();
+            System.Data.Common.DbConnection connection = factory.CreateConnection();
             connection.ConnectionString = connectionString;
             connection.Open();
             return connection;
@@ -47,7 +47,7 @@ namespace Database
         /// <summary>
         /// A command on the connection, with the values bound to the parameters @p0, @p1, ...
         /// </summary>
-        public DbCommand CreateCommand(DbConnection connection, string sql, object[] values)
+        public DbCommand CreateCommand(System.Data.Common.DbConnection connection, string sql, object[] values)
         {
             DbCommand command = connection.CreateCommand();
             command.CommandText = sql;
@@ -73,7 +73,7 @@ namespace Database
         /// </summary>
         public int Execute(string sql, params object[] values)
         {
-            using (DbConnection connection = Open())
+            using (System.Data.Common.DbConnection connection = Open())
             using (DbCommand command = CreateCommand(connection, sql, values))
             {
                 return command.ExecuteNonQuery();

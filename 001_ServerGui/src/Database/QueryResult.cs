@@ -33,7 +33,7 @@ namespace Database
             Match from = Regex.Match(sql, @"\bFROM\s+""?(\w+)", RegexOptions.IgnoreCase);
             ResultDataTable.TableName = from.Success ? from.Groups[1].Value : "";
 
-            using (DbConnection connection = db.Open())
+            using (System.Data.Common.DbConnection connection = db.Open())
             using (DbCommand command = db.CreateCommand(connection, sql, values))
             using (DbDataAdapter adapter = db.CreateDataAdapter(command))
             {
