@@ -3,7 +3,6 @@ namespace DVR.Conversion
     using System.Runtime.CompilerServices;
     using Utils;
     using DetectRecordings.Projects;
-    using Services.CutList;
 
     public class ImportKathreinUFS912 : ImportBase
     {

@@ -4,7 +4,6 @@ namespace DVR.Conversion
     using Utils;
     using DetectRecordings.Projects;
     using DetectRecordings;
-    using Services.CutList;
 
     public class ImportVantage : ImportBase
     {

@@ -2,7 +2,6 @@ namespace DetectRecordings
 {
     using System;
     using System.Runtime.CompilerServices;
-    using Services;
 
     public class FoundRecording
     {

@@ -3,8 +3,6 @@ namespace Utils
     using System.Runtime.CompilerServices;
     using System.Collections.Generic;
     using DetectRecordings;
-    using Services;
-    using System.Windows.Forms;
 
     public class FilesAnalyser
     {

@@ -2,7 +2,6 @@ namespace Utils
 {
     using System.Runtime.CompilerServices;
     using System.Collections.Generic;
-    using Services;
     using DetectRecordings;
 
     public class SeriesAnalyser

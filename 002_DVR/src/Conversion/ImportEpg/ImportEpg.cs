@@ -1,4 +1,4 @@
-namespace DVR.Conversion.ImportEpg
+namespace DVR.Conversion
 {
     using System.Runtime.CompilerServices;
     using Utils;

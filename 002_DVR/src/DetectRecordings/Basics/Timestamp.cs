@@ -11,7 +11,7 @@ namespace DVR.DetectRecordings.Basics
     /// WriteXml decide its XML form.
     /// </summary>
     [Serializable]
-    public struct Timestamp : IComparable, IXmlSerializable {
+    public class Timestamp : IComparable, IXmlSerializable {
 
         /// <summary>
         /// There are 27,000 ticks per ms, so MS100 = 2,700,000, MS101 = 2,727,000 and MS200 =
@@ -28,9 +28,10 @@ namespace DVR.DetectRecordings.Basics
         private long ts;
 
         /// <summary>
-        /// Each constructor chains to this() so that ts is zeroed, because a struct constructor
-        /// must assign every field.
+        /// Each constructor chains to this(), which leaves ts at 0.
         /// </summary>
+        public Timestamp() {
+        }
         public Timestamp(int hours, int minutes, int seconds) : this() {
         }
         public Timestamp(int hours, int minutes, int seconds, int millisecs) : this() {

@@ -85,6 +85,13 @@ namespace DVR.DetectRecordings.TS {
          set  { }
       }
 
+      /// <summary>
+      /// The list's byte array, read from index 0.
+      /// </summary>
+      public byte[] MyBytes {
+         get { return _array; }
+      }
+
       public long Length {
          [MethodImpl(MethodImplOptions.NoInlining)]
          get { return default(long); }

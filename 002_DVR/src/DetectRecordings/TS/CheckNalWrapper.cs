@@ -4,7 +4,6 @@ namespace DVR.DetectRecordings.TS {
    using Projects;
    using Services;
    using Utils;
-   using _Debug = Utils._Debug;
 
 
    public class CheckNalWrapper : IFrameChecker {

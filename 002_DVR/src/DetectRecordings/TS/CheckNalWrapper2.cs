@@ -3,7 +3,6 @@ namespace DVR.DetectRecordings.TS {
    using DVR.DetectRecordings.Projects;
    using Services;
    using Utils;
-   using _Debug = Utils._Debug;
    using System.Runtime.CompilerServices;
 
 

@@ -25,7 +25,11 @@ namespace DVR.DetectRecordings.TS
         /// <summary>
         /// IDR picture (aka IRAP), nal_unit_type 5 present 
         /// </summary>
-        IDR_Frame
+        IDR_Frame,
+        /// <summary>
+        /// Radio stream, as reported by RadioFrameChecker
+        /// </summary>
+        Radio
     }
 
     /// <summary>

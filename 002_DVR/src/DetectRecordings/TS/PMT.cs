@@ -1,4 +1,3 @@
-using Services;
 
 namespace DVR.DetectRecordings.TS
 {
@@ -42,5 +41,20 @@ namespace DVR.DetectRecordings.TS
         /// DVB Subtitle page index
         /// </summary>
         public int DvbSub_composition_page_id;
+
+        /// <summary>
+        /// Reads one elementary stream entry of a PMT section: type, PID, ES info length and
+        /// the descriptors that follow.
+        /// </summary>
+        /// <param name="tp">TransportPacket bytes.</param>
+        /// <param name="offset">Offset of the stream_type byte.</param>
+        public PMT_Stream(byte[] tp, int offset)
+        {
+            stream_type = tp[offset];
+            elementary_PID = ((tp[offset + 1] & 0x1f) << 8) | tp[offset + 2];
+            ES_info_length = ((tp[offset + 3] & 0x0f) << 8) | tp[offset + 4];
+            descriptor = new LanguageDescriptor(tp, offset + 5, ES_info_length);
+            DvbSub_composition_page_id = descriptor.DvbSub_composition_page_id;
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace DVR.DetectRecordings.TS
             // Only packets that start a payload unit are examined. They must have no adaptation
             // field or one longer than 1 byte, and at least 3 payload bytes so the indexing below
             // stays in range.
-            if (!isRadio && tp.Payload_unit_start_indicator && (tp.Adaptation_field == null || tp.Adaptation_field.Adaptation_Field_Length > 1) && (tp.Payload.Count >= 3))
+            if (!isRadio && tp.PayloadUnitStartIndicator && (tp.Adaptation_field == null || tp.Adaptation_field.Adaptation_Field_Length > 1) && (tp.Payload.Count >= 3))
             {
                 // 00 00 01 is the PES start code prefix.
                 isRadio = ((tp.Payload[0] == 0) && (tp.Payload[1] == 0) && (tp.Payload[2] == 1));

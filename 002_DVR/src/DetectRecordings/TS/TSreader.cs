@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using DVR.Log;
 using DVR.DetectRecordings.Projects;
-using Services;
 using DVR.DetectRecordings.Basics;
 using System.Threading;
 using System.Collections.Specialized;

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Services;
+using System.Linq;
 using DVR.DetectRecordings.Basics;
 using DVR.DetectRecordings.Projects;
-using DVR.Log;
 
 namespace DVR.DetectRecordings.TS
 {
@@ -113,6 +112,21 @@ namespace DVR.DetectRecordings.TS
         long pid;
         public long PID;
         public PES Pes;
+        /// <summary>
+        /// The adaptation field, null when the packet has none.
+        /// </summary>
+        public AdaptationField Adaptation_field;
+
+        /// <summary>
+        /// The payload bytes after the header and adaptation field.
+        /// </summary>
+        public IList<byte> Payload
+        {
+            get
+            {
+                return payload;
+            }
+        }
 
         private Timestamp FirstVideoPts
         {
@@ -205,6 +219,28 @@ namespace DVR.DetectRecordings.TS
 
         #endregion
 
+
+        /// <summary>
+        /// Reads the packet header, the adaptation field length and the payload.
+        /// </summary>
+        /// <param name="TSarray"></param>
+        /// <param name="offset">Offset of the sync byte.</param>
+        public TransportPacket(byte[] TSarray, int offset)
+        {
+            TsPacketArray = TSarray;
+            PayloadUnitStartIndicator = (TSarray[offset + 1] & 0x40) != 0;
+            PID = ((TSarray[offset + 1] & 0x1f) << 8) | TSarray[offset + 2];
+            AdaptationFieldControl = (byte)((TSarray[offset + 3] >> 4) & 0x03);
+            PayloadOffset = offset + 4;
+            if (AdaptationFieldControl == AdaptationField.Adaptation_field_only || AdaptationFieldControl == AdaptationField.Adaptation_field_payload)
+            {
+                adaptionFieldLenght = TSarray[offset + 4];
+                Adaptation_field = new AdaptationField { Adaptation_Field_Length = adaptionFieldLenght };
+                PayloadOffset += 1 + adaptionFieldLenght;
+            }
+            int payloadLength = (AdaptationFieldControl & AdaptationField.payload_only) != 0 ? offset + TSPacketLength - PayloadOffset : 0;
+            payload = TSarray.Skip(PayloadOffset).Take(payloadLength).ToArray();
+        }
 
         #region Demuxx "Clean Input" application for "output/log files"
 

@@ -1,5 +1,3 @@
-using DVR.Log;
-using Services.Basics;
 using DVR.DetectRecordings.Projects;
 using DVR.DetectRecordings.Basics;
 
