@@ -3,11 +3,6 @@ using System.Net.NetworkInformation;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DVR.Fwk;
-using DVR.Fwk.Base;
-using DVR.Fwk.Entity;
-using DVR.Fwk.Manager;
-using DVR.Support;
 using DVR.Services.MediaInfo;
 
 namespace DVR.Services

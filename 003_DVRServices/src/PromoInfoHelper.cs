@@ -6,8 +6,6 @@ namespace DVR.Services {
 
   using Utils;
   using Support;
-  using WebUpdate;
-  using GuiBasics.View;
 
   public static partial class PromoInfoHelper {
     /// <summary>

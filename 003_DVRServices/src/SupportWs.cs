@@ -2,11 +2,6 @@ using System;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DVR.Fwk;
-using DVR.Fwk.Base;
-using DVR.Fwk.Entity;
-using DVR.Fwk.Manager;
-using Voyager.Frm;
 using DVR.Services.Support;
 
 namespace DVR.Services

@@ -255,4 +255,26 @@ namespace DVR.Services.MediaInfo
             }
         }
     }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void RequestDemoCompletedEventHandler(object sender, RequestDemoCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetUserResponseCompletedEventHandler(object sender, GetUserResponseCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void CheckCustomerLogonCompletedEventHandler(object sender, CheckCustomerLogonCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void RequestCustomerCompletedEventHandler(object sender, RequestCustomerCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetMediaResponseCompletedEventHandler(object sender, GetMediaResponseCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetAuthoringResponseCompletedEventHandler(object sender, GetAuthoringResponseCompletedEventArgs e);
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:MediaInfo")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum SearchOperatorType {}
 }

@@ -350,4 +350,195 @@ namespace DVR.Services.Support
             }
         }
     }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class GetSupportVideoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal GetSupportVideoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StringResponse Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StringResponse)(this.results[0]));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class GetUpdateInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal GetUpdateInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public QueryResponse Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((QueryResponse)(this.results[0]));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class SendReportCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal SendReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StringResponse Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StringResponse)(this.results[0]));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class SendUserDevicesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal SendUserDevicesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StringResponse Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StringResponse)(this.results[0]));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class SendUserSetUpCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal SendUserSetUpCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StringResponse Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StringResponse)(this.results[0]));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class GetServerDatetimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal GetServerDatetimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StringResponse Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StringResponse)(this.results[0]));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetLicenceCompletedEventHandler(object sender, GetLicenceCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetOfflineLicenceKeyCompletedEventHandler(object sender, GetOfflineLicenceKeyCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void SelectLicenceCompletedEventHandler(object sender, SelectLicenceCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void SelectReceiverCompletedEventHandler(object sender, SelectReceiverCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void RequestCustomerPasswordCompletedEventHandler(object sender, RequestCustomerPasswordCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetDeviceListCompletedEventHandler(object sender, GetDeviceListCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetOemDataCompletedEventHandler(object sender, GetOemDataCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetParametersCompletedEventHandler(object sender, GetParametersCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetOemInfoCompletedEventHandler(object sender, GetOemInfoCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetSupportVideoCompletedEventHandler(object sender, GetSupportVideoCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetUpdateInfoCompletedEventHandler(object sender, GetUpdateInfoCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void SendReportCompletedEventHandler(object sender, SendReportCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void SendUserDevicesCompletedEventHandler(object sender, SendUserDevicesCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void SendUserSetUpCompletedEventHandler(object sender, SendUserSetUpCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void GetServerDatetimeCompletedEventHandler(object sender, GetServerDatetimeCompletedEventArgs e);
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Support")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum DeviceType {}
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Support")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum LanguageCode {}
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Support")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum FunctionType { general }
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Support")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum SearchOperatorType {}
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Support")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum ReportFormat {}
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Support")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum ReportTo {}
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Support")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum ReportType {}
+
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Support")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18058")]
+    public enum DatetimeFormat {}
 }

@@ -60,6 +60,14 @@ namespace Utils
     }
 
     /// <summary>
+    /// Writes text to path in the given encoding, replacing the file.
+    /// </summary>
+    public static void WriteTextFile(string path, System.Text.Encoding encoding, string text)
+    {
+      System.IO.File.WriteAllText(path, text, encoding);
+    }
+
+    /// <summary>
     /// Runs at most once a minute.
     /// </summary>
     public static void CheckAndReleaseMemory()
