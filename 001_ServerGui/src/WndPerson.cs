@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Effects;
 using Database;
+using Utils;
 
 
 namespace ServerGui
@@ -19,6 +20,7 @@ namespace ServerGui
         int modifyId = 0;
         bool matchingActive = false;
         bool userClickWasLastAction = false;
+        DboPerson modifyPerson = new DboPerson();
 
         public WndPerson()
         {
@@ -28,6 +30,7 @@ namespace ServerGui
 
         public void loadPersonList()
         {
+            comboBox.Items.Clear();
             List<DboPerson> personList = SQLiteClient.useSqlite ? SQLite.Select<DboPerson>() : PostgreSQL.Select<DboPerson>();
 
             personList.Sort((x, y) => string.Compare(x.name, y.name, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreSymbols | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreWidth));
@@ -46,7 +49,7 @@ namespace ServerGui
 
 
             userClickWasLastAction = true;
-            comboBox.SelectedItem = new DboPerson() { id = id };
+            comboBox.SelectedItem = new DboPerson() { person_id = id };
             userClickWasLastAction = false;
         }
 
@@ -73,9 +76,9 @@ namespace ServerGui
 
                     DboPerson p = Response;
 
-                    if (p.id == 0)
+                    if (p.person_id == 0)
                     {
-                        p.id = SQLiteClient.useSqlite ? SQLite.Insert(p) : PostgreSQL.Insert(p);
+                        p.person_id = SQLiteClient.useSqlite ? SQLite.Insert(p) : PostgreSQL.Insert(p);
                     }
                     else
                     {
@@ -112,7 +115,7 @@ namespace ServerGui
                     bt_remove.IsEnabled = true;
                     bt_modify.IsEnabled = true;
                     bt_save.IsEnabled = false;
-                    this.Title = Utils.getEnumDescription(DboCustomTag.TagRelevance.PERSON);
+                    this.Title = Util.getEnumDescription(DboCustomTag.TagRelevance.PERSON);
 
                     tb_name.Text = "";
                     tb_imdb.Text = "";
@@ -122,7 +125,7 @@ namespace ServerGui
                     bt_remove.IsEnabled = false;
                     bt_modify.IsEnabled = false;
                     bt_save.IsEnabled = true;
-                    this.Title = "New " + Utils.getEnumDescription(DboCustomTag.TagRelevance.PERSON);
+                    this.Title = "New " + Util.getEnumDescription(DboCustomTag.TagRelevance.PERSON);
                 }
             }
         }
@@ -142,12 +145,12 @@ namespace ServerGui
 
                     if (matchingActive)
                     {
-                        string actorsNfo = (modifyMode) ? _this.modifyPerson.name : StdUtils.GetVisibleTextFromWeb(_this.tb_imdb.Text);
+                        string actorsNfo = (modifyMode) ? modifyPerson.name : StdUtils.GetVisibleTextFromWeb(tb_imdb.Text);
 
                         if (actorsNfo != null)
                         {
-                            string actorFolder = Preferences.GetThumbnailPathPerson(SQLiteClient.useSqlite, SQLiteClient.active, modifyMode ? _this.modifyPerson : new DboPerson() { name = actorsNfo });
-                            string actorCacheFolder = Preferences.GetImdbCachedThumbPathPerson(SQLiteClient.useSqlite, SQLiteClient.active, modifyMode ? _this.modifyPerson : new DboPerson() { name = actorsNfo });
+                            string actorFolder = Preferences.GetThumbnailPathPerson(SQLiteClient.useSqlite, SQLiteClient.active, modifyMode ? modifyPerson : new DboPerson() { name = actorsNfo });
+                            string actorCacheFolder = Preferences.GetImdbCachedThumbPathPerson(SQLiteClient.useSqlite, SQLiteClient.active, modifyMode ? modifyPerson : new DboPerson() { name = actorsNfo });
 
                             DetectRecordings.NfoImdbNameListMatcher matchingHandler = new DetectRecordings.NfoImdbNameListMatcher();
                             bool isProcessed = matchingHandler.doProcess(actorsNfo, actorFolder, actorCacheFolder, null); //null = don't search for renamed files
@@ -161,11 +164,11 @@ namespace ServerGui
                                 {
                                     tb_imdb.Text = IMDB.PREFIX + imdbId;
 
-                                    if (!Utils.showPictures)
-                                        img_thumb.Source = Utils.getImageFromFile(thumbPathInCache);
+                                    if (Util.showPictures)
+                                        img_thumb.Source = BitmapImageExt.Load(thumbPathInCache);
 
                                     if (!modifyMode || null == tb_name.Text || tb_name.Text.Length == 0 || tb_name.Text.EndsWith("(--)"))
-                                        tb_name.Text = imdbName + " (" + Utils.getDateTimeFromSec(double.Parse(imdbId)).Year + ")";
+                                        tb_name.Text = imdbName;
 
                                     img_thumb.Opacity = 1;
                                 });
@@ -185,22 +188,20 @@ namespace ServerGui
             get
             {
                 userClickWasLastAction = true;
-                if (comboBox.SelectedItem != null) try
+                try
                     { //last item could be selected
                         DboPerson dc = (DboPerson)comboBox.SelectedItem;
 
+                        modifyPerson.personType = DboPerson.PersonType.SERIAL_ACTOR;
+
                         if (null != dc)
-                        {
-                            modifyPerson.personType = DboPerson.PersonType.SERIAL_ACTOR;
+                            modifyPerson.person_id = dc.person_id;
+                        modifyPerson.name = tb_name.Text;
+                        modifyPerson.source_id = tb_imdb.Text.ToLower().Replace(IMDB.PREFIX, "");
 
-                            modifyPerson.id = dc.id;
-                            modifyPerson.name = tb_name.Text;
-                            modifyPerson.imdb = tb_imdb.Text.ToLower().Replace(IMDB.PREFIX, "");
-
-                            //maybe no IMDB-Entry was found
-                            if (!modifyPerson.imdb.Contains("tt"))
-                                modifyPerson.imdb = "";
-                        }
+                        //maybe no IMDB-Entry was found
+                        if (!modifyPerson.source_id.Contains("nm"))
+                            modifyPerson.source_id = "";
                     }
                     catch (Exception exc)
                     {
@@ -219,6 +220,16 @@ namespace ServerGui
         public void SetText(string text)
         {
             ShowResultText(text);
+        }
+
+        private void ShowResultText(string text)
+        {
+            tb_result.Text = text;
+        }
+
+        private void DoAutoMatching()
+        {
+            doMatching = true;
         }
 
         private void window_OkClick(object sender, RoutedEventArgs e)

@@ -3,7 +3,7 @@ using System.Reflection;
 
 namespace Database
 {
-    public static class DBHelper
+    public static partial class DBHelper
     {
         /// <summary>
         /// Copies the row's columns into the public fields and properties of the same name; a NULL
@@ -23,7 +23,8 @@ namespace Database
                     continue;
 
                 Type type = field != null ? field.FieldType : property.PropertyType;
-                value = Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type);
+                type = Nullable.GetUnderlyingType(type) ?? type;
+                value = type.IsEnum ? Enum.ToObject(type, value) : Convert.ChangeType(value, type);
                 if (field != null)
                     field.SetValue(target, value);
                 else

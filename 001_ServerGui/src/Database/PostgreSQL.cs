@@ -7,7 +7,7 @@ namespace Database
     /// <summary>
     /// The recordings database on the PostgreSQL server that App.config's PostgreSQLConnection names.
     /// </summary>
-    public static class PostgreSQL
+    public static partial class PostgreSQL
     {
         public static readonly DatabaseConnection db =
             new DatabaseConnection(NpgsqlFactory.Instance, ConfigurationManager.AppSettings["PostgreSQLConnection"]);

@@ -8,7 +8,7 @@ namespace Database
     /// The recordings database as SQLite files: the local one and the remote one, at the paths that
     /// App.config's SQLiteLocalPath and SQLiteRemotePath name (environment variables expanded).
     /// </summary>
-    public static class SQLite
+    public static partial class SQLite
     {
         public static readonly DatabaseConnection dbLocal = Open("SQLiteLocalPath");
         public static readonly DatabaseConnection dbRemote = Open("SQLiteRemotePath");

@@ -25,3 +25,14 @@ CREATE TABLE user_recording (
     rating integer NOT NULL DEFAULT 0,
     tags text NOT NULL DEFAULT ''
 );
+
+-- The persons of the person editor (DboPerson): source_id holds the IMDb id.
+CREATE TABLE persons (
+    person_id integer PRIMARY KEY,
+    source text,
+    source_id text,
+    name text,
+    imagePath text,
+    personType integer NOT NULL DEFAULT 0,
+    favorite boolean NOT NULL DEFAULT false
+);

@@ -219,6 +219,24 @@ namespace Utils
         yield return storageFolder.TrimEnd('\\') + "\\" + GetSandbox();
     }
 
+    /// <summary>
+    /// Folder of the person thumbnails of the recordings database in use: PostgreSQL, or the local
+    /// (active) or remote SQLite file. The thumbnails are named by the persons' IMDb ids, so the
+    /// person (a DboPerson) does not change the folder.
+    /// </summary>
+    public static string GetThumbnailPathPerson(bool useSqlite, bool active, object person)
+    {
+      return DataFolder + "\\Persons\\" + (useSqlite ? (active ? "SQLiteLocal" : "SQLiteRemote") : "PostgreSQL");
+    }
+
+    /// <summary>
+    /// Folder of the person thumbnails cached from IMDb, inside GetThumbnailPathPerson.
+    /// </summary>
+    public static string GetImdbCachedThumbPathPerson(bool useSqlite, bool active, object person)
+    {
+      return GetThumbnailPathPerson(useSqlite, active, person) + "\\ImdbCache";
+    }
+
     private static SettingsPreferences settings;
     private static ContentArrangementPreferences contentArrangement;
     private static LicencePreferences licence;

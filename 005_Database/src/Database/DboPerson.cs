@@ -15,6 +15,14 @@ namespace Database
     public string source_id;
     public string name;
     public string imagePath;
+    // Kept by the person editor of ServerGui, in its own persons table.
+    public PersonType personType;
+    public bool favorite;
+
+    public enum PersonType
+    {
+      SERIAL_ACTOR
+    }
 
     public string GUI_imagePath
     {
@@ -86,6 +94,21 @@ namespace Database
     public override string ToString()
     {
       return name;
+    }
+
+    /// <summary>
+    /// Persons are the same when their person_id is, so a list finds a person by a new DboPerson
+    /// with its id.
+    /// </summary>
+    public override bool Equals(object obj)
+    {
+      DboPerson other = obj as DboPerson;
+      return other != null && other.person_id == person_id;
+    }
+
+    public override int GetHashCode()
+    {
+      return person_id;
     }
 
     private void Load()

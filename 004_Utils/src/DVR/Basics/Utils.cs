@@ -165,6 +165,19 @@ namespace Utils
         public static void Wait2(int milliseconds)
         {
         }
+        /// <summary>
+        /// Whether windows show the thumbnails of persons and recordings.
+        /// </summary>
+        public static bool showPictures = true;
+        /// <summary>
+        /// The Description attribute of the enum value, else its name.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string getEnumDescription(Enum value)
+        {
+            var description = (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(System.ComponentModel.DescriptionAttribute));
+            return description != null ? description.Description : value.ToString();
+        }
     };
     public abstract class KeyboardUtil
     {
