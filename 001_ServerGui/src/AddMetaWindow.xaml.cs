@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using DBOperations;
 using Utils;
 
 using System.Windows.Forms.VisualStyles;

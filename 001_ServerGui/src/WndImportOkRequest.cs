@@ -12,6 +12,10 @@ namespace ServerGui
 
         public string whereForQry;
 
+        public string directory;
+
+        public Window ownerWnd;
+
         public WndImportOkRequest()
         {
             InitializeComponent();
@@ -39,6 +43,11 @@ namespace ServerGui
                     whereForQry = " = '" + whereForQry.Replace("'", "''") + "'";
                 }
             }
+        }
+
+        private void btn_Ok_Click(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = true;
         }
     }
 }
