@@ -5,8 +5,6 @@ using System.Windows.Input;
 
 using Utils;
 
-using System.Windows.Forms.VisualStyles;
-
 namespace ServerGui
 {
     /// <summary>
