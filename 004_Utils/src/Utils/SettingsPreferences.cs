@@ -27,6 +27,7 @@ namespace Utils
         {           
             this.Section = (SettingsSection)Utils.Preferences.GetSection("SettingsPreferences");
             this.gsUnmodified = new GlobalSettings(true);
+            this.Services = new ServiceUrls { Section = this.Section };
         }
 
 
@@ -182,9 +183,6 @@ namespace Utils
             }
         }
 
-        /// <summary>
-        /// Not created by the constructor, so it stays null until the owner assigns it.
-        /// </summary>
         public ServiceUrls Services;
 
         public bool UseCacheing
