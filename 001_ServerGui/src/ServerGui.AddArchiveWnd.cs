@@ -21,7 +21,7 @@ namespace ServerGui
             InitializeComponent();
             // Fills the folder box and panel for the first archive type when the window opens,
             // whatever the XAML has checked.
-            RadioButtonArchiveType_OnClick(RadioButtonArchiveType1, new RoutedEventArgs(UIElement.ClickEvent));
+            RadioButtonArchiveType_OnClick(RadioButtonArchiveType1, new RoutedEventArgs(RadioButton.ClickEvent));
 
             _isInit = false;
         }
@@ -41,21 +41,25 @@ namespace ServerGui
 
             if (sender == RadioButtonArchiveType1)
             {
+                ArchiveBase.TypeSelectedObject = ArchiveBase.TypeNoArchive;
                 textBoxMainFolder.Text = ArchiveBase.TypeNoArchive.GetDirsString();
                 stackPanelTypeSettings.Visibility = Visibility.Collapsed;
             }
             else if (sender == RadioButtonArchiveType2)
             {
+                ArchiveBase.TypeSelectedObject = ArchiveBase.TypeNewFilesOnly;
                 textBoxMainFolder.Text = ArchiveBase.TypeNewFilesOnly.GetDirsString();
                 stackPanelTypeSettings.Visibility = Visibility.Collapsed;
             }
             else if (sender == RadioButtonArchiveType3)
             {
+                ArchiveBase.TypeSelectedObject = ArchiveBase.TypeAllFiles;
                 textBoxMainFolder.Text = ArchiveBase.TypeAllFiles.GetDirsString();
                 stackPanelTypeSettings.Visibility = Visibility.Collapsed;
             }
             else if (sender == RadioButtonArchiveType4)
             {
+                ArchiveBase.TypeSelectedObject = ArchiveBase.TypeNewFilesOnlyCleanIfLimit;
                 string path = ArchiveBase.TypeNewFilesOnlyCleanIfLimit.GetDirsString();
                 // The extra type settings are shown only when this type has a folder list.
                 stackPanelTypeSettings.Visibility = string.IsNullOrEmpty(path) ? Visibility.Collapsed : Visibility.Visible;
@@ -63,6 +67,7 @@ namespace ServerGui
             }
             else if (sender == RadioButtonArchiveType5)
             {
+                ArchiveBase.TypeSelectedObject = ArchiveBase.TypeNewFilesOnlyCleanIfLimitTry;
                 string path = ArchiveBase.TypeNewFilesOnlyCleanIfLimitTry.GetDirsString();
                 stackPanelTypeSettings.Visibility = string.IsNullOrEmpty(path) ? Visibility.Collapsed : Visibility.Visible;
                 textBoxMainFolder.Text = path;

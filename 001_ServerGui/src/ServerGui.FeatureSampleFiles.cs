@@ -29,9 +29,9 @@ namespace ServerGui
             TextBoxFolderLocal.Text = localPath;
         }
 
-        private void MenuFolderChooseDvr_OnClick(object sender, RoutedEventArgs e) { ControlsTools.FolderBrowserDialog(TextBoxFolderDvr); }
+        private void MenuFolderChooseDvr_OnClick(object sender, RoutedEventArgs e) { TextBoxUtils.FolderBrowserDialog(TextBoxFolderDvr); }
 
-        private void MenuFolderChooseLocal_OnClick(object sender, RoutedEventArgs e) { ControlsTools.FolderBrowserDialog(TextBoxFolderLocal); }
+        private void MenuFolderChooseLocal_OnClick(object sender, RoutedEventArgs e) { TextBoxUtils.FolderBrowserDialog(TextBoxFolderLocal); }
 
         private void ButtonCreateFilesPreview_OnClick(object sender, RoutedEventArgs e)
         {
