@@ -70,7 +70,7 @@ namespace Utils
 
           // Repeated saves with unchanged settings are reverted to the parent, so only real
           // differences reach the file.
-          if (UserConfig.Sections["SettingsPreferences"].SectionInformation.IsModified)
+          if (((SettingsSection)UserConfig.Sections["SettingsPreferences"]).IsModified())
           {
             var settingsPreferences = Utils.Preferences.Settings;
             GlobalSettings gsNew = new GlobalSettings();
@@ -160,6 +160,66 @@ namespace Utils
       {
         return int.Parse(System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString());
       }
+    }
+
+    /// <summary>
+    /// Folder of the program, without a trailing backslash.
+    /// </summary>
+    public static string installationFolder
+    {
+      get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/'); }
+    }
+
+    /// <summary>
+    /// TemporaryFolder of the settings, else Temp under DataFolder; ends with a backslash.
+    /// </summary>
+    public static string tempFolder
+    {
+      get
+      {
+        string folder = Settings.TemporaryFolder;
+        return (string.IsNullOrEmpty(folder) ? DataFolder + "\\Temp" : folder).TrimEnd('\\') + "\\";
+      }
+    }
+
+    /// <summary>
+    /// Sub-folder of tempFolder (and folder in the zip) of the provider-data backup.
+    /// </summary>
+    public const string backupProviderFolder = "BackupProvider";
+
+    /// <summary>
+    /// DataFolder, ending with a backslash.
+    /// </summary>
+    public static string shareFolder
+    {
+      get { return DataFolder + "\\"; }
+    }
+
+    public static bool isDebug
+    {
+      get { return Settings.LogLevel >= Log.Level.Debug; }
+    }
+
+    /// <summary>
+    /// The ';'-separated folders of the ArchiveFolder setting.
+    /// </summary>
+    public static string[] storageFolders
+    {
+      get { return (Settings.ArchiveFolder ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries); }
+    }
+
+    /// <summary>
+    /// Name of the folder in each storage folder that holds the original recordings.
+    /// </summary>
+    public static string GetSandbox()
+    {
+      return "SANDBOX";
+    }
+
+    public static System.Collections.Generic.IEnumerable<string> GetSandboxes()
+    {
+      foreach (string storageFolder in storageFolders)
+        yield return storageFolder.TrimEnd('\\') + "\\" + GetSandbox();
     }
 
     private static SettingsPreferences settings;
