@@ -5,7 +5,7 @@ namespace Server
 {
     /// <summary>
     /// One archive type and the folders it works on. The folder lists of all types are kept in the
-    /// user preferences (Preferences.Settings.ArchiveFolder), one list per type in type order,
+    /// user preferences (Preferences.Settings.ArchiveTypeFolders), one list per type in type order,
     /// separated by '|'; the folders of one list are separated by ';'.
     /// </summary>
     public class ArchiveBase
@@ -25,7 +25,7 @@ namespace Server
 
         private ArchiveBase(int index) { _index = index; }
 
-        private static string[] GetLists() { return (Preferences.Settings.ArchiveFolder ?? "").Split('|'); }
+        private static string[] GetLists() { return (Preferences.Settings.ArchiveTypeFolders ?? "").Split('|'); }
 
         public string GetDirsString()
         {
@@ -41,7 +41,7 @@ namespace Server
             string[] lists = GetLists();
             if (lists.Length <= _index) Array.Resize(ref lists, _index + 1);
             lists[_index] = string.Join(";", dirs);
-            Preferences.Settings.ArchiveFolder = string.Join("|", lists);
+            Preferences.Settings.ArchiveTypeFolders = string.Join("|", lists);
             Settings.saveModif();
         }
     }

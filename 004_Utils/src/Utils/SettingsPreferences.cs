@@ -413,6 +413,15 @@ namespace Utils
             set { this.Section["ArchiveFolder"].Value = value; }
         }
 
+        /// <summary>
+        /// The folder lists of the archive types (Server.ArchiveBase), in type order, separated by '|'.
+        /// </summary>
+        public string ArchiveTypeFolders
+        {
+            get { return this.Section["ArchiveTypeFolders"].Value as string; }
+            set { this.Section["ArchiveTypeFolders"].Value = value; }
+        }
+
         public string MenuBgFolder
         {
             get {

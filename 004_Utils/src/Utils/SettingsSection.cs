@@ -43,6 +43,7 @@ namespace Utils
       new ConfigurationProperty("RequestScanImportFolderOnAdd", typeof(bool), false),
       new ConfigurationProperty("LogfilesFolder", typeof(string), null),
       new ConfigurationProperty("ArchiveFolder", typeof(string), null),
+      new ConfigurationProperty("ArchiveTypeFolders", typeof(string), null),
       new ConfigurationProperty("StartsSinceLastUpdate", typeof(long), 0L),
       new ConfigurationProperty("VersionString", typeof(string), null),
       new ConfigurationProperty("TmpEnableWebDebug", typeof(bool), false),
