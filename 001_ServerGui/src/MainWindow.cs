@@ -6,22 +6,24 @@ using System.Windows.Input;
 using System.Net;
 using System.Security;
 using System.Security.Principal;
-using Services;
 using System.ComponentModel;
 using UPnP_MediaServer;
 using System.Windows.Threading;
 using System.Management;
 using System.Windows.Interop;
 using Microsoft.Win32;
-using GetMetaDataLib;
 using TinyServerLib;
-using GuiBasics;
+using TORBENIX.GuiBasics;
 using System.Windows.Controls.Primitives;
+using System.Windows.Media.Effects;
+using System.Windows.Navigation;
+using System.Diagnostics;
+using System.Threading.Tasks;
 using Utils;
 
 namespace ServerGui
 {
-    public partial class MainWindow : Window
+    public partial class MainWindow : Window, IBlurEffects
     {
         /// <summary>
         /// Written as namespace-dot-type because the imported namespace and the class share the
@@ -128,7 +130,13 @@ namespace ServerGui
         #endregion
 
         public MainWindow()
-        {             
+        {
+            InitializeComponent();
+
+            _dbManager = SQLiteDatabase.SqlInstance();
+
+            // the GuiBasics dialogs blur this window and take it as their owner
+            Dialog.MainWindow = this;
         }
 
         public void OuterRefreshVideoListEntrysBecauseOfCovers(List<int> metaIdList)
@@ -150,7 +158,7 @@ namespace ServerGui
                     // Entries without an archive record are skipped rather than dereferenced. Only
                     // the first entry whose archive Id equals id is updated, because the loop
                     // breaks after it.
-                    if (dbo.dboArchive != null && dbo.dboArchive.Id == id)
+                    if (dbo.dboArchive != null && dbo.dboArchive.archive_id == id)
                     {
                         // Only properties of an existing item are replaced, not the collection
                         // itself, so assigning here does not invalidate the running enumeration.
@@ -380,6 +388,52 @@ namespace ServerGui
             return null;
         }
 
+        #region the main window as the feature panels reach it (WndMain.localizer, DVRprovider.ownerWindow)
+
+        private static readonly Dictionary<string, string> texts = new Dictionary<string, string>
+        {
+            { "menuFileOpen", "Open playlist" },
+            { "plFilterPlaylist", "Playlist" },
+            { "snapshotPlaylistTypesBackup", "Open snapshot" },
+            { "plFilterSnapshotPlaylist", "Snapshot (*.ms)|*.ms" },
+            { "rescanLstNoMS", "No recordings found." },
+            { "searchMovieNoHitsTitle", "No hits" }
+        };
+
+        public static MainWindow localizer
+        {
+            get { return Application.Current.MainWindow as MainWindow; }
+        }
+
+        /// <summary>
+        /// The SQL (the IN part) of the recordings that the active filter selects.
+        /// </summary>
+        public string sqlGetFilterActivity;
+
+        /// <summary>
+        /// The number of recordings that the last filter query found.
+        /// </summary>
+        public int lastDlgRecordsFoundQry;
+
+        /// <summary>
+        /// The text of the key; the key itself where there is none.
+        /// </summary>
+        public string get(string key)
+        {
+            string text;
+            return texts.TryGetValue(key, out text) ? text : key;
+        }
+
+        /// <summary>
+        /// Brings the main window to the front once the feature list holds recordings to work on.
+        /// </summary>
+        public void activateManipulationNeeded()
+        {
+            Activate();
+        }
+
+        #endregion
+
 
         private void buttonUpQueue_Click(object sender, RoutedEventArgs e)
         {
@@ -600,6 +654,45 @@ namespace ServerGui
         private void bw_backgroundNetworkCheck_DoWork(object sender, DoWorkEventArgs e)
         {
         }
+
+        #region IBlurEffects
+
+        private const int FullTransparency = 255;
+        private int transparency = FullTransparency;
+
+        /// <summary>
+        /// 255 shows the content fully; each open GuiBasics dialog lowers it by 50, and removing
+        /// the blur restores it.
+        /// </summary>
+        public int Transparency
+        {
+            get { return transparency; }
+            set
+            {
+                transparency = Math.Max(0, Math.Min(FullTransparency, value));
+                if (Content is UIElement content)
+                    content.Opacity = (double)transparency / FullTransparency;
+            }
+        }
+
+        public Task ToggleBlurAsync(bool blur)
+        {
+            Effect = blur ? new BlurEffect() : null;
+            if (!blur)
+                Transparency = FullTransparency;
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Opens a link clicked in a GuiBasics dialog in the default browser.
+        /// </summary>
+        public void RequestNavigateHandler(object sender, RequestNavigateEventArgs args)
+        {
+            Process.Start(args.Uri.AbsoluteUri);
+            args.Handled = true;
+        }
+
+        #endregion
 
         public static class VisualTreeHelperExtensions
         {
