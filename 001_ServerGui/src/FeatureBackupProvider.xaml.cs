@@ -22,16 +22,16 @@ namespace ServerGui
         public FeatureBackupProvider()
         {
             InitializeComponent();
+            downloadWorker.DoWork += new DoWorkEventHandler(Backup);
+            downloadWorker.ProgressChanged += new ProgressChangedEventHandler(UpdateProgress);
+            downloadWorker.WorkerReportsProgress = true;
+            downloadWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackupFinished);
         }
        
 
         private void StartBackup(object sender, RoutedEventArgs e)
         {
             Cursor = System.Windows.Input.Cursors.Wait;
-            downloadWorker.DoWork += new DoWorkEventHandler(Backup);
-            downloadWorker.ProgressChanged += new ProgressChangedEventHandler(UpdateProgress);
-            downloadWorker.WorkerReportsProgress = true;
-            downloadWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackupFinished);
             downloadWorker.RunWorkerAsync();
         }
 
@@ -44,6 +44,8 @@ namespace ServerGui
                 VideoEntry[] res = null;
                 WndImportOkRequest wnd = null;
 
+                // the choice, the filter window and the questions run on the UI thread; the zip is made here
+                Dispatcher.Invoke(() => {
                 bool thisRecordingsOnly = (bool)this.rdoThis.IsChecked;
                 if (thisRecordingsOnly)
                 {
@@ -55,7 +57,7 @@ namespace ServerGui
                     {
                         whereForQry = " IS NOT NULL", //watched_when, watched_when_short
                         directory = "",
-                        ownerWnd = (Window)this.Parent,
+                        ownerWnd = Window.GetWindow(this),
                         Title = "Filter provider backup"
                     };
 
@@ -65,7 +67,7 @@ namespace ServerGui
                     {
                         this.Cursor = System.Windows.Input.Cursors.Wait;
 
-                        QueryResult queryResult =  ((0 == wnd.whereForQry.Length || wnd.whereForQry.Contains("is not null")) ? 
+                        QueryResult queryResult =  ((0 == wnd.whereForQry.Length || wnd.whereForQry.IndexOf("is not null", StringComparison.OrdinalIgnoreCase) >= 0) ? 
                             new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE recording IS NOT NULL") :
                             new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE recording IS NOT NULL AND watched_when" + wnd.whereForQry));
                         if (1 > queryResult.ResultCount)
@@ -107,15 +109,16 @@ namespace ServerGui
 
 
                 this.Cursor = System.Windows.Input.Cursors.Wait;
+                });
+                if (e.Cancel)
+                    return;
 
-                OperationRequestHandler rav = new OperationRequestHandler(null, wnd == null ? "" : wnd.whereForQry);
+                OperationRequestHandler rav = new OperationRequestHandler(res, wnd == null ? "" : wnd.whereForQry, downloadWorker);
                 zip = rav.zipFile;
                 zip.AddDirectory(Preferences.tempFolder + Preferences.backupProviderFolder, Preferences.backupProviderFolder);
 
                 zip.SaveProgress += rav.SaveProgress;
-                zip.Save(FeatureList.FeatureListInstance.txt_copyTargetFolder.Text);
-
-                this.Cursor = System.Windows.Input.Cursors.Arrow;
+                zip.Save(Dispatcher.Invoke(() => FeatureList.FeatureListInstance.txt_copyTargetFolder.Text));
             }
             catch (Exception exc)
             {

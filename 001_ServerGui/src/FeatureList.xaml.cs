@@ -74,6 +74,21 @@ namespace ServerGui
         }
 
 
+        /// <summary>
+        /// The listed recordings, each with the path of its file.
+        /// </summary>
+        public static DVR_MS_Backuper.VideoEntry[] getResultFromListview2Array()
+        {
+            QueryResult qr = new QueryResult(PostgreSQL.db, "SELECT DISTINCT recording FROM tvbrowser WHERE recording IS NOT NULL AND id_recording = ANY(@p0)",
+                FeatureListInstance.recIDs.Select(Convert.ToInt32).ToArray());
+            List<DVR_MS_Backuper.VideoEntry> res = new List<DVR_MS_Backuper.VideoEntry>();
+            QueryResultRow row;
+            while ((row = qr.getResultRow()) != null)
+                res.Add(new DVR_MS_Backuper.VideoEntry() { FilePath = (string)row["recording"] });
+            return res.ToArray();
+        }
+
+
         public FeatureList()
         {
             InitializeComponent();
