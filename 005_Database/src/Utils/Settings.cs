@@ -20,6 +20,12 @@ namespace Utils
       string value = ConfigurationManager.AppSettings[key];
       if (value != null || key == "BackupPath")
       {
+        // A configured folder may name environment variables (%LOCALAPPDATA%); it is created too.
+        if (!string.IsNullOrEmpty(value))
+        {
+          value = Environment.ExpandEnvironmentVariables(value);
+          Directory.CreateDirectory(value);
+        }
         return value;
       }
       string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ServerGui");
