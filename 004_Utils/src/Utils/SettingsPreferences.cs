@@ -27,6 +27,7 @@ namespace Utils
         {           
             this.Section = (SettingsSection)Utils.Preferences.GetSection("SettingsPreferences");
             this.gsUnmodified = new GlobalSettings(true);
+            this.Services = new ServiceUrls { Section = this.Section };
         }
 
 
@@ -182,9 +183,6 @@ namespace Utils
             }
         }
 
-        /// <summary>
-        /// Not created by the constructor, so it stays null until the owner assigns it.
-        /// </summary>
         public ServiceUrls Services;
 
         public bool UseCacheing
@@ -414,6 +412,15 @@ namespace Utils
         {
             get { return this.Section["ArchiveFolder"].Value as string; }
             set { this.Section["ArchiveFolder"].Value = value; }
+        }
+
+        /// <summary>
+        /// The folder lists of the archive types (Server.ArchiveBase), in type order, separated by '|'.
+        /// </summary>
+        public string ArchiveTypeFolders
+        {
+            get { return this.Section["ArchiveTypeFolders"].Value as string; }
+            set { this.Section["ArchiveTypeFolders"].Value = value; }
         }
 
         public string MenuBgFolder
