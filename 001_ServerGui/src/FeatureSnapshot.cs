@@ -6,13 +6,12 @@ namespace ServerGui
     public static class FeatureSnapshot
     {
         /// <summary>
-        /// The recording ids (id_recording) that a snapshot file (.ms) lists, separated by line
-        /// breaks, commas, semicolons or blanks; what is no number is passed over.
+        /// The recording ids (id_recording) that a snapshot file (.ms) lists, one a line; a line that
+        /// holds no number is passed over.
         /// </summary>
         public static string[] GetListingFromSnapshotFile(string path)
         {
-            return File.ReadAllText(path).Split(new[] { '\r', '\n', ',', ';', ' ', '\t' }, System.StringSplitOptions.RemoveEmptyEntries)
-                .Where(item => int.TryParse(item, out _)).ToArray();
+            return File.ReadAllLines(path).Select(line => line.Trim()).Where(line => int.TryParse(line, out _)).ToArray();
         }
     }
 }

@@ -5,7 +5,6 @@ namespace Database
     /// </summary>
     public class DboUserRecordingData
     {
-        public int recording_id;
         public string comment;
         public string descr;
         public int rating;

@@ -14,7 +14,6 @@ CREATE TABLE tvbrowser (
     title text,
     watched boolean,
     watched_when text,
-    watched_when_short text,
     active boolean NOT NULL DEFAULT true
 );
 

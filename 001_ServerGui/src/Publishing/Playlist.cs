@@ -1,22 +1,17 @@
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 
 namespace Publishing
 {
     /// <summary>
-    /// A playlist file (.vpl): one entry (a recording file) a line; empty lines and lines starting
-    /// with '#' are passed over.
+    /// A playlist file (.vpl): one entry (a recording file) a line.
     /// </summary>
     public class Playlist
     {
-        public List<string> Entries = new List<string>();
+        public string[] Entries;
 
         public static Playlist Load(string vplPath)
         {
-            Playlist playlist = new Playlist();
-            playlist.Entries.AddRange(File.ReadAllLines(vplPath).Select(line => line.Trim()).Where(line => line.Length > 0 && !line.StartsWith("#")));
-            return playlist;
+            return new Playlist { Entries = File.ReadAllLines(vplPath) };
         }
     }
 }
