@@ -6,29 +6,22 @@ namespace Database
     public static partial class DBHelper
     {
         /// <summary>
-        /// Copies the row's columns into the public fields and properties of the same name; a NULL
-        /// column leaves the member as it is.
+        /// Copies the row's columns into the public fields of the same name; a NULL column leaves the
+        /// field as it is.
         /// </summary>
         public static void ReadAttributesOfObject<T>(T target, QueryResultRow row)
         {
-            foreach (MemberInfo member in typeof(T).GetMembers(BindingFlags.Public | BindingFlags.Instance))
+            foreach (FieldInfo field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
-                FieldInfo field = member as FieldInfo;
-                PropertyInfo property = member as PropertyInfo;
-                if ((field == null && (property == null || !property.CanWrite)) || !row.dataRow.Table.Columns.Contains(member.Name))
+                if (!row.dataRow.Table.Columns.Contains(field.Name))
                     continue;
 
-                object value = row[member.Name];
+                object value = row[field.Name];
                 if (value == null)
                     continue;
 
-                Type type = field != null ? field.FieldType : property.PropertyType;
-                type = Nullable.GetUnderlyingType(type) ?? type;
-                value = type.IsEnum ? Enum.ToObject(type, value) : Convert.ChangeType(value, type);
-                if (field != null)
-                    field.SetValue(target, value);
-                else
-                    property.SetValue(target, value);
+                Type type = field.FieldType;
+                field.SetValue(target, type.IsEnum ? Enum.ToObject(type, value) : Convert.ChangeType(value, type));
             }
         }
     }
