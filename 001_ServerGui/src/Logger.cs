@@ -14,13 +14,9 @@ public enum DebugEntryType
 /// </summary>
 public class Logger
 {
-    /// <summary>
-    /// Level 1 is written as error or information by its type; a higher level is detail, written
-    /// at debug level.
-    /// </summary>
     public void OWCwriteEntry(string message, DebugEntryType type, int level)
     {
-        Log.LogEvent("OWC", level > 1 ? Log.Level.Debug : type == DebugEntryType.ErrorEntry ? Log.Level.Error : Log.Level.Info, message);
+        Log.LogEvent("OWC", type == DebugEntryType.ErrorEntry ? Log.Level.Error : Log.Level.Info, message);
     }
 }
 
@@ -32,7 +28,7 @@ public static class Protocol
     public static void WriteEntry(bool enabled, string entry, bool detailed)
     {
         if (enabled)
-            Log.LogEvent("Protocol", detailed ? Log.Level.Debug2 : Log.Level.Debug, entry);
+            Log.LogEvent("Protocol", Log.Level.Debug, entry);
     }
 }
 
