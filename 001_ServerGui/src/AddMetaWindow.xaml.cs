@@ -5,6 +5,8 @@ using System.Windows.Input;
 
 using Utils;
 
+using System.Windows.Forms.VisualStyles;
+
 namespace ServerGui
 {
     /// <summary>

@@ -3,6 +3,7 @@ namespace ServerGui
     using System;
     using System.Windows;
     using System.Windows.Controls;
+    using System.Windows.Forms;
     using System.Windows.Media.Animation;
     /// <summary>
     /// Interaction logic for SplashScreen2.xaml
