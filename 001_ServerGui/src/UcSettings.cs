@@ -1,11 +1,9 @@
-using System.Windows.Controls;
-
 namespace ServerGui
 {
     /// <summary>
     /// The settings page. GenreWnd and SettingWndShutdown edit its genre and shutdown entries.
     /// </summary>
-    public class UcSettings : UserControl
+    public class UcSettings
     {
         public class ObjGenre
         {
