@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Controls;
@@ -12,15 +11,13 @@ namespace Server
     public class ListViewDataStorage
     {
         private readonly ListView _view;
-        private readonly IList<string> _headers;
 
         /// <summary>
-        /// headers are the column titles; null takes the column names of the result.
+        /// The second argument is not used (FeatureSql passes null).
         /// </summary>
-        public ListViewDataStorage(ListView view, IList<string> headers)
+        public ListViewDataStorage(ListView view, object unused)
         {
             _view = view;
-            _headers = headers;
         }
 
         public void Show(DataTable table)
@@ -29,7 +26,7 @@ namespace Server
             for (int i = 0; i < table.Columns.Count; i++)
                 grid.Columns.Add(new GridViewColumn
                 {
-                    Header = _headers != null && i < _headers.Count ? _headers[i] : table.Columns[i].ColumnName,
+                    Header = table.Columns[i].ColumnName,
                     DisplayMemberBinding = new Binding("[" + i + "]")
                 });
             _view.View = grid;
