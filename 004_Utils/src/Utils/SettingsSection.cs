@@ -101,17 +101,9 @@ namespace Utils
     private readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
     /// <summary>
-    /// Takes the current values.
+    /// Takes the current values; with defaults set, the values that the section has when nothing is modified.
     /// </summary>
-    public GlobalSettings()
-      : this(false)
-    {
-    }
-
-    /// <summary>
-    /// With defaults set, takes the values that the section has when nothing is modified.
-    /// </summary>
-    public GlobalSettings(bool defaults)
+    public GlobalSettings(bool defaults = false)
     {
       var section = Preferences.GetSection("SettingsPreferences");
       foreach (PropertyInformation property in section.ElementInformation.Properties)
