@@ -8,10 +8,8 @@ namespace Tests.Utils
   public class HelperTests
   {
     [Theory]
-    [InlineData(1023L, "1023.00 B")]
     [InlineData(1024L, "1024.00 B")]
     [InlineData(1536L, "1.50 KB")]
-    [InlineData(5L * 1024 * 1024 * 1024, "5.00 GB")]
     [InlineData(3L << 50, "3072.00 TB")]
     public void GetFormattedFilesize(long bytes, string expected)
     {

@@ -7,7 +7,7 @@ namespace Tests.Utils
 {
   /// <summary>
   /// Preferences is static and opens its file once: each Start runs in an AppDomain of its own, as
-  /// one start of the program. The user profile is HOME from Tests.runsettings, in the output folder.
+  /// one start of the program. The user profile is HOME from Tests.csproj, under tests/bin.
   /// </summary>
   public class PreferencesTests
   {
