@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Utils;
@@ -682,12 +683,12 @@ namespace Database
     public int Save()
     {
       string query = "";
-      // A new archive writes archive_id 0 as NULL so the database assigns one. An existing archive
-      // is rewritten in full by REPLACE.
+      // A new archive leaves out archive_id so the database assigns one. An existing archive is
+      // rewritten in full by REPLACE.
       if (archive_id == 0)
       {
         query = "REPLACE INTO archives (  "
-                 + " archive_id, possibleMetaIds," +
+                 + " possibleMetaIds," +
                   " meta_id,          " +
                   " techDuration, " +
                   " hashHdd,          " +
@@ -708,7 +709,7 @@ namespace Database
                   " size,             " +
                   " importDateTime    " +
                   ") VALUES (  " +
-                  "NULLIF(@archive_id, 0), @possibleMetaIds," +
+                  "@possibleMetaIds," +
                   "@meta_id," +
                   "@techDuration," +
                   "@hashHdd," +
@@ -787,11 +788,12 @@ namespace Database
       string tOD = techOthers?.Length > 1024 ? techOthers.Substring(0, 1023) : techOthers ?? "";
       string tFD = techFileformat?.Length > 64 ? techFileformat.Substring(0, 63) : techFileformat ?? "";
       string tAD = techAudios?.Length > 256 ? techAudios.Substring(0, 255) : techAudios ?? "";
-      DbConnection.ExecuteNonQuery(ref query, archive_id, possibleMetaIds ?? "", meta_id, techDuration, hashHdd ?? "", hashFile ?? "",
+      object[] values = { archive_id, possibleMetaIds ?? "", meta_id, techDuration, hashHdd ?? "", hashFile ?? "",
         tFD, tVD, tAD, tOD, _status, flags, flagComments ?? "", flagColor, storageType ?? "", storagePlace ?? "", storagePlaceSegments ?? "",
-        pD, pM, size, TimeHelper.DateTimeToInt(importDateTime));
-      // The new id is found by matching every written column, the newest row first. It uses the
-      // truncated values, since those are what the stored row holds.
+        pD, pM, size, TimeHelper.DateTimeToInt(importDateTime) };
+      DbConnection.ExecuteNonQuery(ref query, archive_id == 0 ? values.Skip(1).ToArray() : values);
+      // The new id is found by matching every written column. It uses the truncated values, since
+      // those are what the stored row holds.
       if (archive_id == 0)
       {
         archive_id = (int)DbConnection.GetValue("SELECT archive_id FROM archives WHERE " +
@@ -814,8 +816,7 @@ namespace Database
                                                    " AND pat=?" +
                                                    " AND pmt=?" +
                                                    " AND size=?" +
-                                                   " AND importDateTime=?" +
-                                                   " ORDER BY archive_id DESC"
+                                                   " AND importDateTime=?"
                                                    , possibleMetaIds ?? ""
                                                    , meta_id
                                                    , techDuration

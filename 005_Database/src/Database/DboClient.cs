@@ -159,10 +159,10 @@ namespace Database
 
     public int Save()
     {
-      string query = "REPLACE INTO clients (  client_id,  name,   ip,   mac,   description , flags , userIds , commandPre , commandPrePause, commandPost, commandPostPause ) VALUES (  NULLIF(@client_id, 0),  @name,   @ip,   @mac,   @description , @flags, @userIds, @commandPre, @commandPrePause, @commandPost, @commandPostPause);";
-      DbConnection.ExecuteNonQuery(ref query, client_id, name, ip, mac, description, flags, userIds, commandPre, commandPrePause, commandPost, commandPostPause);
-      // A new client's id 0 is written as NULL so the database assigns one. It is read back by
-      // name, so names must be unique for this to return the right row.
+      string query = "REPLACE INTO clients (  client_id,  name,   ip,   mac,   description , flags , userIds , commandPre , commandPrePause, commandPost, commandPostPause ) VALUES (  @client_id,  @name,   @ip,   @mac,   @description , @flags, @userIds, @commandPre, @commandPrePause, @commandPost, @commandPostPause);";
+      DbConnection.ExecuteNonQuery(ref query, client_id == 0 ? (object)null : client_id, name, ip, mac, description, flags, userIds, commandPre, commandPrePause, commandPost, commandPostPause);
+      // For a new client the id is read back by name, so names must be unique for this to return
+      // the right row.
       if (client_id == 0)
       {
         client_id = (int)DbConnection.GetValue("SELECT client_id FROM clients WHERE name=@name;", name);
