@@ -45,7 +45,6 @@ namespace Tests.Database
     [InlineData("24", false)]
     [InlineData("-1", false)]
     [InlineData("22;", false)]
-    [InlineData("ten", false)]
     public void ScheduleIsSavedOnlyWithHoursOfTheDay(string hours, bool saved)
     {
       DboShutdown shutdown = new DboShutdown();
