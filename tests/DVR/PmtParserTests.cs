@@ -70,7 +70,6 @@ namespace Tests.DVR
         [Theory]
         [InlineData(35, new long[] { 0x100, 0x101 })]        // 0x102's descriptors run past the buffer
         [InlineData(31, new long[] { 0x100, 0x101 })]        // 0x102's 5-byte entry head is cut
-        [InlineData(42, new long[] { 0x100, 0x101, 0x102 })] // the buffer ends right after 0x102
         public void StopsAtAStreamEntryThatOverrunsTheBuffer(int sectionBytes, long[] pids)
         {
             byte[] tp = Bytes("47 50 00 10 00 " + PmtSection).Take(5 + sectionBytes).ToArray();

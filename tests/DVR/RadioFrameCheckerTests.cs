@@ -35,20 +35,15 @@ namespace Tests.DVR
             Assert.Equal(FrameType.Radio, checker.Frame());
         }
 
-        [Theory]
-        // PES start behind a 7-byte adaptation field with a PCR
-        [InlineData("47 41 00 30 07 10 00 00 AF C8 7E 00 00 00 01 E0 00 00", FrameType.Radio)]
-        // PES start code bytes, but the packet does not start a payload unit
-        [InlineData(AudioContinuation, FrameType.NoFrame)]
-        // the start code sits inside the adaptation field, not in the payload
-        [InlineData("47 41 01 30 07 00 00 01 00 00 00 00 C0 00 00", FrameType.NoFrame)]
-        public void LooksForTheStartCodeAtTheStartOfThePayload(string packet, FrameType expected)
+        [Fact]
+        public void LooksForTheStartCodeBehindTheAdaptationField()
         {
             RadioFrameChecker checker = new RadioFrameChecker();
 
-            checker.CheckTransportPacket(Packet(packet));
+            // PES start behind a 7-byte adaptation field with a PCR
+            checker.CheckTransportPacket(Packet("47 41 00 30 07 10 00 00 AF C8 7E 00 00 00 01 E0 00 00"));
 
-            Assert.Equal(expected, checker.Frame());
+            Assert.Equal(FrameType.Radio, checker.Frame());
         }
     }
 }

@@ -44,8 +44,7 @@ namespace Tests.Services
         [Fact]
         public void ResellerRowOverridesTheDefaults()
         {
-            PromoInfoHelper.PromoTableReseller = new DataTable();
-            PromoInfoHelper.PromoRowReseller = NewRow(PromoInfoHelper.PromoTableReseller, "Reseller Ltd", "http://reseller.example", "30");
+            PromoInfoHelper.PromoRowReseller = NewRow(new DataTable(), "Reseller Ltd", "http://reseller.example", "30");
 
             Assert.Equal("Reseller Ltd", PromoInfoHelper.CompanyName);
             Assert.Equal("http://reseller.example?hid=42", PromoInfoHelper.WebLink);
@@ -56,10 +55,8 @@ namespace Tests.Services
         [Fact]
         public void ProductRowOverridesTheResellerRow()
         {
-            PromoInfoHelper.PromoTableReseller = new DataTable();
-            PromoInfoHelper.PromoRowReseller = NewRow(PromoInfoHelper.PromoTableReseller, "Reseller Ltd", "http://reseller.example", "30");
-            PromoInfoHelper.PromoTableProduct = new DataTable();
-            PromoInfoHelper.PromoRowProduct = NewRow(PromoInfoHelper.PromoTableProduct, "Product Inc", null, "7");
+            PromoInfoHelper.PromoRowReseller = NewRow(new DataTable(), "Reseller Ltd", "http://reseller.example", "30");
+            PromoInfoHelper.PromoRowProduct = NewRow(new DataTable(), "Product Inc", null, "7");
 
             Assert.Equal("Product Inc", PromoInfoHelper.CompanyName);
             Assert.Equal("http://reseller.example?hid=42", PromoInfoHelper.WebLink);
