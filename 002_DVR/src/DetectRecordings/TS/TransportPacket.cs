@@ -221,15 +221,14 @@ namespace DVR.DetectRecordings.TS
 
 
         /// <summary>
-        /// Reads the packet header, the adaptation field length and the payload.
+        /// Reads payload_unit_start_indicator, adaptation_field_control, the adaptation field length
+        /// and the payload.
         /// </summary>
         /// <param name="TSarray"></param>
         /// <param name="offset">Offset of the sync byte.</param>
         public TransportPacket(byte[] TSarray, int offset)
         {
-            TsPacketArray = TSarray;
             PayloadUnitStartIndicator = (TSarray[offset + 1] & 0x40) != 0;
-            PID = ((TSarray[offset + 1] & 0x1f) << 8) | TSarray[offset + 2];
             AdaptationFieldControl = (byte)((TSarray[offset + 3] >> 4) & 0x03);
             PayloadOffset = offset + 4;
             if (AdaptationFieldControl == AdaptationField.Adaptation_field_only || AdaptationFieldControl == AdaptationField.Adaptation_field_payload)
