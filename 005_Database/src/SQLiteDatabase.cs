@@ -61,7 +61,7 @@ public class SQLiteDatabase
         string sFile             = dbPath;
         string sTargetPath       = sBackupPath;
         string sDestFile         = System.IO.Path.Combine(sTargetPath, System.IO.Path.GetFileName(sFile));
-        System.IO.File.Copy(sFile, sDestFile);
+        System.IO.File.Copy(sFile, sDestFile, true);
         return true;
     }
 

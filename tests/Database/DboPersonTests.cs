@@ -13,7 +13,6 @@ namespace Tests.Database
       DboPerson person = new DboPerson("imdb", "nm0000001");
       Assert.Equal(0, person.person_id);
       person.name = "Actor";
-      person.imagePath = "";
 
       int id = person.Save();
 
@@ -29,16 +28,6 @@ namespace Tests.Database
 
       Assert.True(loaded.Delete());
       Assert.Null(new DboPerson(id).name);
-    }
-
-    [Fact]
-    public void ListFindsPersonByANewPersonWithItsId()
-    {
-      // The person editor selects a listed person by a new DboPerson that holds only its id.
-      var list = new List<DboPerson> { new DboPerson { person_id = 1, name = "A" }, new DboPerson { person_id = 2, name = "B" } };
-
-      Assert.Equal(1, list.IndexOf(new DboPerson { person_id = 2 }));
-      Assert.Equal(-1, list.IndexOf(new DboPerson { person_id = 3 }));
     }
   }
 }

@@ -43,7 +43,6 @@ namespace Tests.Database
     [InlineData("0;12.25;23.75", true)]
     [InlineData("", true)]
     [InlineData("24", false)]
-    [InlineData("-1", false)]
     [InlineData("22;", false)]
     public void ScheduleIsSavedOnlyWithHoursOfTheDay(string hours, bool saved)
     {

@@ -8,8 +8,8 @@ using Xunit;
 namespace Tests.Database
 {
   /// <summary>
-  /// The database tests share the program's one database (DatabasePath from the settings, with no
-  /// App.config the default folder), so they run one after another. The run starts without a
+  /// The database tests share the program's one database (DatabasePath from the settings, which the
+  /// tests' App.config leaves to the default folder), so they run one after another. The run starts without a
   /// database file, so the first use creates it from the template.
   /// </summary>
   [CollectionDefinition("Database")]
@@ -92,18 +92,15 @@ namespace Tests.Database
     }
 
     [Fact]
-    public void BackupCopiesTheDatabaseIntoANewFolderBesideIt()
+    public void BackupReplacesThePreviousCopyInTheBackupFolder()
     {
-      string folder = Settings.GetAppSetting("DatabasePath");
-      var before = new List<string>(Directory.GetDirectories(folder));
+      string copy = Path.Combine(Settings.GetAppSetting("BackupPath"), "dalvano.db");
+      File.Delete(copy);
 
       Assert.True(SQLiteDatabase.CreateBackup());
+      Assert.True(SQLiteDatabase.CreateBackup());
 
-      var created = new List<string>(Directory.GetDirectories(folder));
-      created.RemoveAll(before.Contains);
-      string dir = Assert.Single(created);
-      Assert.Equal(new FileInfo(DatabaseFixture.DbPath).Length, new FileInfo(Path.Combine(dir, "dalvano.db")).Length);
-      Directory.Delete(dir, true);
+      Assert.Equal(new FileInfo(DatabaseFixture.DbPath).Length, new FileInfo(copy).Length);
     }
   }
 }

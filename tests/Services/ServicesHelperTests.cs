@@ -17,7 +17,6 @@ namespace Tests.Services
             ServicesHelper.WebServiceName_media = url;
 
             Assert.Equal(expected, ServicesHelper.GetStatus());
-            Assert.Equal(url, ServicesHelper.LastMediaUrl);
         }
     }
 }

@@ -149,14 +149,14 @@ namespace Database
       if (person_id == 0)
       {
         query = "INSERT INTO persons (  source,  source_id,  name,  imagePath ) VALUES (  @source,  @source_id,  @name,  @imagePath);";
-        DbConnection.ExecuteNonQuery(ref query, source, source_id, name, imagePath);
+        DbConnection.ExecuteNonQuery(ref query, source, source_id, name, imagePath ?? "");
         // The new id is read back by source and source_id, so that pair must pick out one row.
         person_id = (int)DbConnection.GetValue("SELECT person_id FROM persons WHERE source=@source AND source_id=@source_id;", source, source_id);
       }
       else
       {
         query = "REPLACE INTO persons (  person_id,  source,  source_id,  name,  imagePath ) VALUES (  @person_id,  @source,  @source_id,  @name,  @imagePath);";
-        DbConnection.ExecuteNonQuery(ref query, person_id, source, source_id, name, imagePath);
+        DbConnection.ExecuteNonQuery(ref query, person_id, source, source_id, name, imagePath ?? "");
       }
       return person_id;
     }
