@@ -43,7 +43,7 @@ namespace ServerGui
                     if (tvbVal.Contains(".dvr-ms"))
                         tvbVal = tvbVal.Substring(tvbVal.LastIndexOf("\\") + 1);
 
-                    QueryResult qr = new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE (path ilike '%" + tvbVal.Replace("'", "''") + "%' OR title ilike '%" + ((string)tvbRow["title"]).Replace("'", "''") + "%')");
+                    QueryResult qr = new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE (path ilike '%" + tvbVal.Replace("\\", "\\\\").Replace("'", "''") + "%' OR title ilike '%" + ((string)tvbRow["title"]).Replace("'", "''") + "%') ORDER BY length(" + strKeepFilter + ")");
                     if (qr.ResultCount > 1)
                     {
                         bool firstEntriesToKeep = true;

@@ -79,7 +79,7 @@ namespace ServerGui
                 {
                     qr = new QueryResult((SQLiteClient.useSqlite ? (SQLiteClient.active ? SQLite.dbLocal : SQLite.dbRemote) : PostgreSQL.db), @"SELECT ur.* 
                                 FROM user_recording ur 
-                                WHERE ur.recording_id IN (" + qryPart + ")");
+                                WHERE ur.recording_id IN (" + qryPart + ") ORDER BY ur.recording_id");
 
                     QueryResultRow msDataRow;
                     while ((msDataRow = qr.getResultRow()) != null)

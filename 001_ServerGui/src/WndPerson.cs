@@ -195,7 +195,7 @@ namespace ServerGui
                         modifyPerson.personType = DboPerson.PersonType.SERIAL_ACTOR;
 
                         if (null != dc)
-                            modifyPerson.person_id = dc.person_id;
+                            modifyPerson = dc;
                         modifyPerson.name = tb_name.Text;
                         modifyPerson.source_id = tb_imdb.Text.ToLower().Replace(IMDB.PREFIX, "");
 

@@ -7,8 +7,10 @@ namespace Tests.Utils
 {
   /// <summary>
   /// Preferences is static and opens its file once: each Start runs in an AppDomain of its own, as
-  /// one start of the program. The user profile is HOME from Tests.csproj, under tests/bin.
+  /// one start of the program. The user profile is HOME from Tests.csproj, under tests/bin; the tests
+  /// that write into it (the collection "Preferences") don't run beside these.
   /// </summary>
+  [Collection("Preferences")]
   public class PreferencesTests
   {
     public class Runner : MarshalByRefObject

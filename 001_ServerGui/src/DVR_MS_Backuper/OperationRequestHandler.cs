@@ -36,7 +36,7 @@ namespace DVR_MS_Backuper
             string sql = "SELECT * FROM tvbrowser WHERE recording = ANY(@p0)";
             if (0 < where.Length && where.IndexOf("is not null", StringComparison.OrdinalIgnoreCase) < 0)
                 sql += " AND watched_when" + where;
-            QueryResult provider = new QueryResult(PostgreSQL.db, sql, videos.Select(video => video.FilePath).ToArray());
+            QueryResult provider = new QueryResult(PostgreSQL.db, sql, (object)videos.Select(video => video.FilePath).ToArray());
             provider.ResultDataTable.WriteXml(folder + "\\tvbrowser.xml", XmlWriteMode.WriteSchema);
         }
 
