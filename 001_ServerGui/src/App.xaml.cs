@@ -20,9 +20,14 @@ namespace ServerGui
                 return;
             }
 
+            // shown while the main window is made, closed once it is shown
+            SplashScreen2 splash = new SplashScreen2();
+            splash.Show();
+
             MainWindow = new MainWindow();
             ShutdownMode = ShutdownMode.OnMainWindowClose;
             MainWindow.Show();
+            splash.Close();
         }
     }
 }

@@ -434,6 +434,25 @@ namespace ServerGui
 
         #endregion
 
+        #region menu
+
+        /// <summary>
+        /// The person editor; its ShowDialog saves the person when it is confirmed.
+        /// </summary>
+        private void MenuPersons_Click(object sender, RoutedEventArgs e)
+        {
+            WndPerson wnd = new WndPerson();
+            wnd.loadPersonList();
+            wnd.ShowDialog();
+        }
+
+        private void MenuArchiveType_Click(object sender, RoutedEventArgs e)
+        {
+            new AddArchiveWnd() { Owner = this }.ShowDialog();
+        }
+
+        #endregion
+
 
         private void buttonUpQueue_Click(object sender, RoutedEventArgs e)
         {
