@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -230,7 +231,7 @@ public class SQLiteDatabase
 
         data.Clear();
         data[ "userName" ] = "Admin";
-        data[ "password" ] = "admin";
+        data[ "password" ] = ConfigurationManager.AppSettings["AdminPassword"];
         data[ "fskLimit" ] = "18";
         data[ "searchLimit" ] = "";
         data[ "timeLimit" ] = "1440";
@@ -272,6 +273,8 @@ public class SQLiteDatabase
                 SQLiteDataAdapter adapter = new SQLiteDataAdapter(_command);
                 adapter.Fill(dt);
                 adapter.Dispose();
+
+                _command.Dispose();
             }
 
             return dt;
@@ -303,8 +306,9 @@ public class SQLiteDatabase
 
             return dt;
         }
-        catch(SQLiteException)
+        catch(SQLiteException e)
         {
+            Log.LogEvent("SQLiteDatabase", Log.Level.Error, "exception: " + e);
         }
 
         return null;
@@ -358,7 +362,7 @@ public class SQLiteDatabase
                 _command = _connection.CreateCommand();
                 _command.CommandText = sql;
 
-                string res = _command.ExecuteScalar().ToString();
+                string res = _command.ExecuteScalar()?.ToString();
                 _command.Dispose();
 
                 return res;
@@ -388,7 +392,8 @@ public class SQLiteDatabase
 
         try
         {
-            ExecuteNonQuery("update " + tableName + " set " + vals + " where " + where + ";", data);
+            if (ExecuteNonQuery("update " + tableName + " set " + vals + " where " + where + ";", data) < 0)
+                returnCode = false;
         }
         catch (Exception)
         {
@@ -404,7 +409,8 @@ public class SQLiteDatabase
         Boolean returnCode = true;
         try
         {
-            ExecuteNonQuery("delete from " + tableName + " where " + where + ";");
+            if (ExecuteNonQuery("delete from " + tableName + " where " + where + ";") < 0)
+                returnCode = false;
         }
         catch (Exception fail)
         {
@@ -441,7 +447,8 @@ public class SQLiteDatabase
 
         try
         {
-            ExecuteNonQuery("insert into " + tableName + "(" + columns + ") values (" + values + ");", data);
+            if (ExecuteNonQuery("insert into " + tableName + "(" + columns + ") values (" + values + ");", data) < 0)
+                returnCode = false;
         }
         catch (Exception)
         {
@@ -488,6 +495,8 @@ public class SQLiteDatabase
         try
         {
             int res = ExecuteNonQuery( "drop table " + table );
+            if (res < 0)
+                return false;
         }
         catch ( Exception )
         {

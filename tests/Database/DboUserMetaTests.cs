@@ -22,6 +22,8 @@ namespace Tests.Database
       Assert.True(userMeta.Save());
       DboUserMeta loaded = new DboUserMeta(7, 70);
       Assert.True(userMeta.Equals(loaded));
+      Assert.False(new DboUserMeta().Equals(loaded));
+      Assert.False(loaded.Equals("good"));
 
       loaded.ratingCustom = 20;
       Assert.True(loaded.Save());

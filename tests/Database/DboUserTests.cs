@@ -12,8 +12,9 @@ namespace Tests.Database
       DboUser admin = new DboUser("Admin");
 
       Assert.NotEqual(0, admin.user_id);
-      Assert.Equal("admin", admin.password);
-      Assert.Equal(admin.user_id, new DboUser(admin.user_id, "admin").user_id);
+      // the password of the setting AdminPassword (tests/App.config)
+      Assert.Equal("admin2", admin.password);
+      Assert.Equal(admin.user_id, new DboUser(admin.user_id, "admin2").user_id);
       Assert.Equal(0, new DboUser(admin.user_id, "wrong").user_id);
     }
 

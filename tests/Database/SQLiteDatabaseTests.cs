@@ -66,7 +66,7 @@ namespace Tests.Database
         SQLiteDatabase second = new SQLiteDatabase();
 
         Assert.Equal(1, second.GetDataTable("select * from user where userName = 'Restart'").Rows.Count);
-        Assert.Equal(1, second.GetDataTable("select * from user where userName = 'Admin'").Rows.Count);
+        Assert.Equal("admin2", second.ExecuteScalar("select password from user where userName = 'Admin'"));
       }
       finally
       {
@@ -84,11 +84,13 @@ namespace Tests.Database
       data["val"] = "1";
 
       Assert.True(db.Insert("main", data));
+      Assert.False(db.Insert("main", data));
       data["val"] = "2";
       Assert.True(db.Update("main", data, "key = 'rawHelper'"));
       Assert.Equal("2", db.ExecuteScalar("select val from main where key = 'rawHelper'"));
       Assert.True(db.Delete("main", "key = 'rawHelper'"));
       Assert.Equal(0, db.GetDataTable("select * from main where key = 'rawHelper'").Rows.Count);
+      Assert.Null(db.ExecuteScalar("select val from main where key = 'rawHelper'"));
     }
 
     [Fact]

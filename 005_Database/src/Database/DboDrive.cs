@@ -72,9 +72,8 @@ namespace Database
                                         "     @model," +
                                         "     @serial," +
                                         "     @isNetDrive);";
-      DbConnection.ExecuteNonQuery(ref query, hashHdd, physicalSignature, physicalSerial, logicalVolSerial,
+      return DbConnection.ExecuteNonQuery(ref query, hashHdd, physicalSignature, physicalSerial, logicalVolSerial,
         volumeName, size, model, serial, isNetDrive);
-      return true;
     }
 
     public bool Delete()

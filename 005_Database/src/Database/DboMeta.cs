@@ -470,29 +470,29 @@ namespace Database
 
         public override bool Equals(Object obj)
         {
-            if (obj == null)
+            DboMeta o = obj as DboMeta;
+            if (o == null)
                 return false;
 
-            DboMeta o = (DboMeta)obj;
-            if (!(_metaSrc.Equals(o._metaSrc) &&
-                _metaSrc_id.Equals(o._metaSrc_id) &&
-                _metaSrc_id2.Equals(o._metaSrc_id2) &&
+            if (!(string.Equals(_metaSrc, o._metaSrc) &&
+                string.Equals(_metaSrc_id, o._metaSrc_id) &&
+                string.Equals(_metaSrc_id2, o._metaSrc_id2) &&
                 _metaUpdateTime.BinaryEquals(o._metaUpdateTime) &&
-                _name.Equals(o._name) &&
-                _nameSub.Equals(o._nameSub) &&
+                string.Equals(_name, o._name) &&
+                string.Equals(_nameSub, o._nameSub) &&
                 _seriesSeasonNo.Equals(o._seriesSeasonNo) &&
                 _seriesEpisodeNo.Equals(o._seriesEpisodeNo) &&
-                _description.Equals(o._description) &&
-                _actors.Equals(o._actors) &&
-                _directors.Equals(o._directors) &&
-                _writers.Equals(o._writers) &&
-                _genres.Equals(o._genres) &&
-                _coverPath.Equals(o._coverPath) &&
+                string.Equals(_description, o._description) &&
+                string.Equals(_actors, o._actors) &&
+                string.Equals(_directors, o._directors) &&
+                string.Equals(_writers, o._writers) &&
+                string.Equals(_genres, o._genres) &&
+                string.Equals(_coverPath, o._coverPath) &&
                 _coverUpdateTime.BinaryEquals(o._coverUpdateTime) &&
                 _published.BinaryEquals(o._published) &&
                 _fsk.Equals(o._fsk) &&
                 _durationPreset.Equals(o._durationPreset) &&
-                _videos.Equals(o._videos)))
+                string.Equals(_videos, o._videos)))
             {
                 return false;
             }
@@ -527,7 +527,7 @@ namespace Database
             data["writers"] = _writers;
             data["genres"] = _genres;
             data["coverPath"] = _coverPath;
-            data["coverUpdateTime" ] = DateTime.UtcNow.USFormatDateTime();
+            data["coverUpdateTime" ] = _coverUpdateTime.USFormatDateTime();
             data["published"] = _published.USFormatDateTime();
             data["fsk"] = _fsk.ToString();
             data["durationPreset"] = _durationPreset.ToString();
@@ -563,7 +563,11 @@ namespace Database
 
             // kein Eintrag in DB vorhanden
             if (db.Insert("meta", data) == false)
+            {
                 Log.LogEvent("Database", Log.Level.Error, "meta insert failed for: " + _metaSrc + ", " + _metaSrc_id);
+
+                return;
+            }
 
             DataTable dt = db.GetDataTable("SELECT last_insert_rowid()");
             meta_id = int.Parse(dt.Rows[0][0].ToString());

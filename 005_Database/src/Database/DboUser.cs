@@ -163,10 +163,10 @@ namespace Database
         }
 
         // Schreiben von USER-Datenbankzeilen (insert/update)
-        private void WriteToDb()
+        private bool WriteToDb()
         {
             if (_saveEnabled == false)
-                return;
+                return false;
 
             SQLiteDatabase db = SQLiteDatabase.SqlInstance();
 
@@ -194,18 +194,28 @@ namespace Database
             {
                 // UPDATE in DB
                 if(db.Update("user", data, "user_id = " + user_id) == false)
+                {
                     Log.LogEvent("DBase", Log.Level.Error, "user update failed for: " + userName);
 
-                return;
+                    return false;
+                }
+
+                return true;
             }
 
             // kein Eintrag in DB vorhanden
             if (db.Insert("user", data) == false)
+            {
                 Log.LogEvent("DBase", Log.Level.Error, "user insert failed for: " + userName);
+
+                return false;
+            }
 
             DataTable dt = db.GetDataTable("SELECT last_insert_rowid()");
 
             user_id = int.Parse(dt.Rows[0][0].ToString());
+
+            return true;
         }
 
         public int Save()
@@ -213,7 +223,8 @@ namespace Database
             if (!_saveEnabled)
                 return -1;
 
-            WriteToDb();
+            if (!WriteToDb())
+                return -1;
 
             return 0;
         }

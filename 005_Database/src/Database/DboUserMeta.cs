@@ -75,18 +75,18 @@ namespace Database
 
         public override bool Equals(Object obj)
         {
-            if (obj == null)
+            DboUserMeta o = obj as DboUserMeta;
+            if (o == null)
                 return false;
 
-            DboUserMeta o = (DboUserMeta)obj;
             if (!(user_id.Equals(o.user_id) &&
                 meta_id.Equals(o.meta_id) &&
-                comment.Equals(o.comment) &&
+                string.Equals(comment, o.comment) &&
                 ratingCustom.Equals(o.ratingCustom) &&
                 watchedPosition.Equals(o.watchedPosition) &&
                 lastWatched.BinaryEquals(o.lastWatched) &&
                 flags.Equals(o.flags) &&
-                flagComments.Equals(o.flagComments)))
+                string.Equals(flagComments, o.flagComments)))
             {
                 return false;
             }

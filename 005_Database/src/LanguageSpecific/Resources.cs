@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SQLite;
 using System.IO;
 
@@ -8,7 +9,8 @@ namespace LanguageSpecific
   {
     /// <summary>
     /// Builds a database file from the script "name.sql" beside the program and returns its bytes.
-    /// "database" is the template that SQLiteDatabase writes when no database exists.
+    /// "database" is the template that SQLiteDatabase writes when no database exists; its @AdminPassword is
+    /// the setting AdminPassword.
     /// </summary>
     public byte[] GetLanguageBlob(string name)
     {
@@ -22,6 +24,7 @@ namespace LanguageSpecific
           using (SQLiteCommand command = connection.CreateCommand())
           {
             command.CommandText = script;
+            command.Parameters.AddWithValue("@AdminPassword", ConfigurationManager.AppSettings["AdminPassword"]);
             command.ExecuteNonQuery();
           }
         }

@@ -2,7 +2,8 @@
 CREATE TABLE version (version TEXT);
 INSERT INTO version VALUES ('24');
 
--- meta, user and userMeta as SQLiteDatabase.VersionCheck creates them, with the two default users.
+-- meta, user and userMeta as SQLiteDatabase.VersionCheck creates them, with the two default users; the
+-- password of Admin is the setting AdminPassword (@AdminPassword).
 CREATE TABLE meta (meta_id INTEGER PRIMARY KEY AUTOINCREMENT, metaSrc TEXT, metaSrc_id TEXT, metaSrc_id2 TEXT,
   metaUpdateTime DATETIME, name TEXT, nameSub TEXT, seriesSeasonNo INT, seriesEpisodeNo INT, description TEXT,
   actors TEXT, directors TEXT, writers TEXT, genres TEXT, coverPath TEXT, coverUpdateTime DATETIME,
@@ -18,7 +19,7 @@ INSERT INTO user (userName, password, fskLimit, searchLimit, timeLimit, timeRang
   ignoreSeachNames, searchNames, ignoreDeviceNames, deviceNames, webConfig) VALUES
   ('Guest', 'guest', 18, '', '1440', '14:32:55', '21:55:55', 0, '.13.', 0, '.127.0.0.1.',
    'HomePageMode=new&ImageColumns=5&ImageRows=3&MetaTreeVisible=yes&MetaCustomRatingVisible=yes'),
-  ('Admin', 'admin', 18, '', '1440', '14:32:55', '21:55:55', 0, '.13.', 0, '.127.0.0.1.',
+  ('Admin', @AdminPassword, 18, '', '1440', '14:32:55', '21:55:55', 0, '.13.', 0, '.127.0.0.1.',
    'HomePageMode=new&ImageColumns=5&ImageRows=3&MetaTreeVisible=yes&MetaCustomRatingVisible=yes');
 
 -- Tables of the Dbo classes that go through DbConnection. Ids declared INTEGER PRIMARY KEY are assigned
