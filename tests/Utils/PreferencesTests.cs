@@ -66,6 +66,18 @@ namespace Tests.Utils
     }
 
     [Fact]
+    public void ServiceUrlsAreReadWithAndWithoutTheCloudServer()
+    {
+      var urls = (object[])Start(() =>
+      {
+        string main = Preferences.Settings.Services.MediaInfoUrl;
+        Config.Vars.use_alrora_cloud_server = true;
+        return new object[] { main, Preferences.Settings.Services.MediaInfoUrl };
+      });
+      Assert.Equal(new object[] { "http://www.vendor.example//media/?action=getinfo", "http://vendor.example//media/?action=getinfo" }, urls);
+    }
+
+    [Fact]
     public void SettingsSavedBackToTheirDefaultsKeepTheOtherSections()
     {
       Start(() =>

@@ -9,8 +9,8 @@ namespace Utils
   public class VolumeChangedDetection
   {
     /// <summary>
-    /// Static field, so a second instance replaces the first watcher without stopping it, and Stop
-    /// affects only the latest.
+    /// Static field, so a second instance stops and replaces the first watcher, and Stop affects
+    /// only the latest.
     /// </summary>
     static private ManagementEventWatcher DriveWatcher;
 
@@ -25,6 +25,8 @@ namespace Utils
       // HINT: get detailed infos about drives: 'http://msdn.microsoft.com/en-us/library/cc136419(v=vs.85).aspx'
       q = new WqlEventQuery("SELECT * FROM Win32_VolumeChangeEvent WHERE EventType = 2 OR EventType = 3");
 
+      if (DriveWatcher != null)
+        StopVolumeChangedDetection();
       DriveWatcher = new ManagementEventWatcher(scope, q);
 
       DriveWatcher.EventArrived += new EventArrivedEventHandler(watcher_EventArrived);
@@ -61,6 +63,8 @@ namespace Utils
       // HINT: get detailed infos about drives: 'http://msdn.microsoft.com/en-us/library/cc136419(v=vs.85).aspx'
       q = new WqlEventQuery("SELECT * FROM __InstanceOperationEvent WITHIN 1 WHERE ((__CLASS = '__InstanceCreationEvent' OR __CLASS = '__InstanceDeletionEvent') AND TargetInstance ISA 'Win32_DiskDrive')");
 
+      if (DriveWatcher != null)
+        StopDrivesChangedDetection();
       DriveWatcher = new ManagementEventWatcher(scope, q);
 
       DriveWatcher.EventArrived += new EventArrivedEventHandler(watcher_EventArrived);

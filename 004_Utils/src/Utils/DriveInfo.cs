@@ -49,6 +49,7 @@ namespace Utils
     /// second scan.
     /// </summary>
     private static bool driveInfo_internal_busy;
+    private static readonly object scanLock = new object();
     private static List<DriveInfo.WqlData> wqlCollectionList;
     private static DateTime CachedTime_LastCheckForDriveAdd = DateTime.MinValue;
 
@@ -107,13 +108,18 @@ namespace Utils
         forceRescan = true;
       }
 
-      if (!forceRescan)
-        return DriveInfo.driveInfo_internal == null ? new List<DriveInfoObj>() : DriveInfo.driveInfo_internal;
+      // The busy flag is tested and set under one lock, so that only one caller scans.
+      lock (DriveInfo.scanLock)
+      {
+        if (!forceRescan || DriveInfo.driveInfo_internal_busy)
+          return DriveInfo.driveInfo_internal == null ? new List<DriveInfoObj>() : DriveInfo.driveInfo_internal;
+
+        DriveInfo.driveInfo_internal_busy = true;
+      }
 
       // if forcing a rescan, clear net drives cache
       NetDriveCache.cachedDrives.Clear();
 
-      DriveInfo.driveInfo_internal_busy = true;
       DriveInfo.wqlCollectionList = new List<DriveInfo.WqlData>();
 
       // get shares
@@ -254,12 +260,12 @@ namespace Utils
                   drive.model = diskPropDict["Model"];
                   drive.physical_signature = diskPropDict["Signature"];
                   drive.physical_serial = diskPropDict["SerialNumber"];
-                  // partitionDict is null when no partition was found; the throw is caught and the
-                  // drive is still added with the fields set so far.
-                  drive.serial = partitionDict["SerialNumber"];
+                  // partitionDict is null when no partition was found, and a partition may have no
+                  // serial number: serial then stays null.
+                  partitionDict?.TryGetValue("SerialNumber", out drive.serial);
                   drive.size = controllerDict["Size"];
                   drive.model = diskPropDict["Model"];
-                  drive.serial = partitionDict["SerialNumber"];
+                  partitionDict?.TryGetValue("SerialNumber", out drive.serial);
                   drive.tmpLetter = controllerDict["DriveLetter"];
                   drive.volumeName = controllerDict["VolumeName"];
                 }
@@ -300,10 +306,10 @@ namespace Utils
         && Utils.FileIO.IsWin81Path(volume, 1))
       {
         // Any input of two or more characters is reduced to its first two, e.g. "D:\Movies"
-        // becomes "D:".
+        // becomes "D:"; a single character that is not a fixed drive is kept as it is.
         if (volume.Length >= 2 || (volume.Length >= 1 && !Utils.FileIO.IsFixedDrive(volume + "\\")))
         {
-          str1 = volume.Substring(0, 2);
+          str1 = volume.Length >= 2 ? volume.Substring(0, 2) : volume;
         }
         else
         {

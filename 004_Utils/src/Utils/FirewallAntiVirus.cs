@@ -86,7 +86,8 @@ namespace Utils
 
     /// <summary>
     /// The state is formatted as six hex digits: digits 2–3 are the on-access scan flags and 4–5
-    /// the update flags, checked digit by digit.
+    /// the update flags, checked digit by digit. A first scan digit 1 means scanning is on, a first
+    /// update digit 1 that the signatures are out of date.
     /// </summary>
     private static string GetFirewallProductState(ManagementBaseObject product)
     {
@@ -102,7 +103,7 @@ namespace Utils
 
         // Order matters: the first matching branch wins, so more specific patterns come before the
         // broad ones.
-        if (onAccessScanningFlag[0] == '1' && updateFlag[0] == '1' && onAccessScanningFlag[1] == '0' && updateFlag[1] == '0')
+        if (onAccessScanningFlag[0] == '0' && updateFlag[0] == '1' && onAccessScanningFlag[1] == '0' && updateFlag[1] == '0')
         {
           result = Utils.Localization4Server.GetLocalizedString("598"); // Anitvirus scanning on-access deaktiviert und Updates sind deaktiviert, evtl. neu installieren
         }
@@ -122,7 +123,7 @@ namespace Utils
         {
           result = Utils.Localization4Server.GetLocalizedString("596"); //Antivirus scanning on-access ist aus aber das Update scheint ok
         }
-        else if (onAccessScanningFlag[0] == '1' && updateFlag[0] == '0')
+        else if (onAccessScanningFlag[0] == '1' && updateFlag[0] == '1')
         {
           result = Utils.Localization4Server.GetLocalizedString("593"); //Antivirus kann zugreifen aber Update nicht ausgefuehrt
         }

@@ -80,7 +80,7 @@ namespace Utils
                     }
                     else
                     {
-                        return MediaInfoUrl;
+                        return BackupServerBaseUrl;
                     }
                 }
                 
