@@ -34,7 +34,7 @@ namespace TORBENIX.GuiBasics
 
         /// <summary>
         /// Default constructor.
-        /// Not to be used with code, only for use with visual studio XAML files.
+        /// Used by visual studio XAML files, and by the static ShowDialog overloads that call Init themselves.
         /// </summary>
         private Dialog()
         {
@@ -173,7 +173,7 @@ namespace TORBENIX.GuiBasics
 
             Action action = delegate
             {
-                var dialog = new Dialog(title, content, icon);
+                var dialog = new Dialog();
                 List<String> buttonTexts = null;
                 DialogList list = null;
                 dialog.Init(title, content, icon, ButtonType.OkCancel, buttonTexts, list);
@@ -215,11 +215,10 @@ namespace TORBENIX.GuiBasics
             bool result = false;
             Action action = delegate
             {
-                var dialog = new Dialog(title, content, icon);
+                var dialog = new Dialog();
                 DialogList list = null;
                 List<String> buttonTexts = null;
-                // The three-argument constructor already ran Init with OkCancel. This call applies
-                // the requested buttonType over it; for example, Ok collapses Cancel.
+                // Init runs once, with the requested buttonType; for example, Ok collapses Cancel.
                 dialog.Init(title, content, icon, buttonType, buttonTexts, list);
 
                 if(_mainWindow is IBlurEffects)
@@ -522,7 +521,7 @@ namespace TORBENIX.GuiBasics
                         {
                             // The whole match, braces included, becomes the visible link text, and
                             // a \line always comes before it.
-                            result += @"\line{\field{\*\fldinst HYPERLINK \urlLink ""}}{\fldrslt{\ul " + match.Value + "}}}";
+                            result += @"\line{\field{\*\fldinst HYPERLINK \urlLink ""}{\fldrslt{\ul " + match.Value + "}}}";
 
                             // Continues after the closing '}', in the same way as for web links.
                             i += (match.Length-1);
