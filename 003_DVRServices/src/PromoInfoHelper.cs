@@ -38,8 +38,8 @@ namespace DVR.Services {
             Encoding.Unicode,
             Resource.dtd_default);
           XmlDocument xmlDoc = new XmlDocument();
-          xmlDoc.Load(LocalOemFileName);
           xmlDoc.PreserveWhitespace = true;
+          xmlDoc.Load(LocalOemFileName);
           return xmlDoc.InnerXml;
         }
         catch {}
