@@ -35,7 +35,8 @@ namespace ServerGui
             {
                 case MessageBoxButton.OK: YesButton.Visibility = Visibility.Hidden;
                     NoButton.Visibility = Visibility.Hidden;
-                    CancelButton.Visibility = Visibility.Visible;
+                    CancelButton.Visibility = Visibility.Hidden;
+                    OKButton.Visibility = Visibility.Visible;
                     AbortButton.Visibility = Visibility.Hidden;
                     break;
                 case MessageBoxButton.YesNo: YesButton.Visibility = Visibility.Visible;

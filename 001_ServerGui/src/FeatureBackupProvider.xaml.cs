@@ -69,11 +69,11 @@ namespace ServerGui
 
                         QueryResult queryResult =  ((0 == wnd.whereForQry.Length || wnd.whereForQry.IndexOf("is not null", StringComparison.OrdinalIgnoreCase) >= 0) ? 
                             new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE recording IS NOT NULL") :
-                            new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE recording IS NOT NULL AND watched_when" + wnd.whereForQry));
+                            new QueryResult(PostgreSQL.db, "SELECT * FROM tvbrowser WHERE recording IS NOT NULL AND watched_when" + wnd.whereForQry, wnd.whereValue));
                         if (1 > queryResult.ResultCount)
                         {
                             
-                            MovingPicturesHelper.ShowMessageBox("For your filter rule " + wnd.whereForQry + " no data could be found.", "Backup of selected provider data");
+                            MovingPicturesHelper.ShowMessageBox("For your filter rule " + wnd.whereValue + " no data could be found.", "Backup of selected provider data");
 
                             e.Cancel = true;
                             return;
@@ -113,7 +113,7 @@ namespace ServerGui
                 if (e.Cancel)
                     return;
 
-                OperationRequestHandler rav = new OperationRequestHandler(res, wnd == null ? "" : wnd.whereForQry, downloadWorker);
+                OperationRequestHandler rav = new OperationRequestHandler(res, wnd == null ? "" : wnd.whereForQry, wnd?.whereValue, downloadWorker);
                 zip = rav.zipFile;
                 zip.AddDirectory(Preferences.tempFolder + Preferences.backupProviderFolder, Preferences.backupProviderFolder);
 
@@ -123,6 +123,7 @@ namespace ServerGui
             catch (Exception exc)
             {
                 Log.Error("Backup selected detail-data of Tv provider: " + exc.Message);
+                MovingPicturesHelper.ShowMessageBox("Backup selected detail-data of Tv provider: " + exc.Message, "Backup of selected provider data");
             }
         }
 

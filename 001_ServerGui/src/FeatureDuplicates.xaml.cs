@@ -82,9 +82,10 @@ namespace ServerGui
                     }
                 }
             }
-            catch
+            catch (Exception exc)
             {
                 Log.Info("Remove Duplicates failed!");
+                MovingPicturesHelper.ShowMessageBox("Remove Duplicates failed: " + exc.Message, "Remove duplicates");
             }
 
             this.Visibility = Visibility.Collapsed;

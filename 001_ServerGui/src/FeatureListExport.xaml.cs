@@ -109,6 +109,7 @@ namespace ServerGui
 
                 StreamReader sr = new StreamReader(filePath);
                 string query = sr.ReadToEnd();
+                sr.Close();
 
                 string stmt = string.Format(query, qryPart);
 
@@ -127,7 +128,7 @@ namespace ServerGui
                     DataRow rowWatched = null;
 
                     string textUnwatched = this.txt2set.Text.Split(',')[0];
-                    string textWatched = this.txt2set.Text.Split(',')[1];
+                    string textWatched = this.txt2set.Text.Split(',').ElementAtOrDefault(1) ?? "";
 
                     int k = 0;
                     List<int> indexes2del = new List<int>();
@@ -268,6 +269,7 @@ namespace ServerGui
             catch (Exception exc)
             {
                 Log.Error("Export playlist and user-data for XBMC purposses:" + exc.Message);
+                MovingPicturesHelper.ShowMessageBox("Export to table: " + exc.Message, "Export to table");
             }
         }
 
@@ -275,32 +277,33 @@ namespace ServerGui
         {
             try
             {
-                StreamWriter sw = new StreamWriter(filePath, false);
-
-                string stmt = "";
-                // build columns
-                IEnumerable<string> columnNames = dt.Columns.Cast<DataColumn>().Select(DataColumn => ExportColumn(DataColumn));
-                stmt += string.Join(",", columnNames) + "\n";
-                sw.Write(stmt);
-
-                // build rows
-                string[] rowValues = new string[dt.Columns.Count];
-                int ct = 0;
-                foreach (DataRow dataRow in dt.Rows)
+                using (StreamWriter sw = new StreamWriter(filePath, false))
                 {
-                    foreach (object item in dataRow.ItemArray)
+                    string stmt = "";
+                    // build columns
+                    IEnumerable<string> columnNames = dt.Columns.Cast<DataColumn>().Select(DataColumn => ExportColumn(DataColumn));
+                    stmt += string.Join(",", columnNames) + "\n";
+                    sw.Write(stmt);
+
+                    // build rows
+                    string[] rowValues = new string[dt.Columns.Count];
+                    int ct = 0;
+                    foreach (DataRow dataRow in dt.Rows)
                     {
-                        rowValues[ct] = ExportRowItemText(item);
-                        ct++;
+                        foreach (object item in dataRow.ItemArray)
+                        {
+                            rowValues[ct] = ExportRowItemText(item);
+                            ct++;
+                        }
+                        sw.Write(string.Join(",", rowValues) + "\n");
+                        ct = 0;
                     }
-                    sw.Write(string.Join(",", rowValues) + "\n");
-                    ct = 0;
                 }
-                sw.Close();
             }
             catch (Exception exc)
             {
                 Log.Error("Writing resultset to file: " + exc.Message);
+                MovingPicturesHelper.ShowMessageBox("Writing resultset to file: " + exc.Message, "Export to table");
             }
         }
     }

@@ -7,10 +7,17 @@ using Database;
 namespace ServerGui {
     public partial class FeatureVidBackup : UserControl {
         readonly BackgroundWorker backupWorker = new BackgroundWorker();
+        // the backup that the worker runs, made anew at each start
+        DVR_MS_Backuper.Features.DVR_Backup dvrB;
 
         // Initialize the form
         public FeatureVidBackup() {
             InitializeComponent();
+            backupWorker.DoWork += (s, args) => dvrB.BackupProcess(s, args);
+            backupWorker.ProgressChanged += (s, args) => dvrB.UpdateProgress(s, args);
+            backupWorker.WorkerReportsProgress = true;
+            backupWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackupProcessFinished);
+            backupWorker.WorkerSupportsCancellation = true;
         }
 
         private void StartBackup(object sender, RoutedEventArgs e) {
@@ -20,20 +27,17 @@ namespace ServerGui {
                 bool rdoThisChecked = (bool)this.rdoThis.IsChecked;
                 bool rdoWatchedChecked = (bool)this.rdoWatched.IsChecked;
 
-                DVR_MS_Backuper.Features.DVR_Backup dvrB = new DVR_MS_Backuper.Features.DVR_Backup(
+                dvrB = new DVR_MS_Backuper.Features.DVR_Backup(
                         (rdoThisChecked ? FeatureList.FeatureListInstance.recIDs : null),
                         (rdoWatchedChecked ? FeatureList.FeatureListInstance.watchedRecIDs : null),
                         PostgreSQL.db, this.progressBarView, txtDone);
 
-                backupWorker.DoWork += new DoWorkEventHandler(dvrB.BackupProcess);
-                backupWorker.ProgressChanged += new ProgressChangedEventHandler(dvrB.UpdateProgress);
-                backupWorker.WorkerReportsProgress = true;
-                backupWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackupProcessFinished);
-                backupWorker.WorkerSupportsCancellation = true;
                 backupWorker.RunWorkerAsync();
             }
             catch (System.Exception exc) {
                 Log.Error("Start backup: " + exc.Message);
+                Cursor = System.Windows.Input.Cursors.Arrow;
+                MovingPicturesHelper.ShowMessageBox("Start backup: " + exc.Message, "Backup of recordings");
             }
         }
 

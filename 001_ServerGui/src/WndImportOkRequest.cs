@@ -10,7 +10,13 @@ namespace ServerGui
     {
         string oldRootFolder;
 
+        /// <summary>
+        /// The condition on watched_when: " IS NOT NULL", or an operator with the typed value as the
+        /// parameter @p0, which whereValue holds.
+        /// </summary>
         public string whereForQry;
+
+        public string whereValue;
 
         public string directory;
 
@@ -30,18 +36,30 @@ namespace ServerGui
         private void chkSearch(object sender, RoutedEventArgs e)
         {
             whereForQry = textBox_SearchTerms.Text;
+            whereValue = whereForQry;
+            int like = whereForQry.IndexOf("like", System.StringComparison.CurrentCultureIgnoreCase);
 
-            if (whereForQry.IndexOf("like", System.StringComparison.CurrentCultureIgnoreCase) < 0)
+            if (whereForQry.IndexOf("is not null", System.StringComparison.OrdinalIgnoreCase) >= 0)
+            {
+                whereForQry = " IS NOT NULL";
+            }
+            else if (like < 0)
             {
 
                 if (whereForQry.Contains("%"))
                 {
-                    whereForQry = " like '" + whereForQry.Replace("'", "''") + "'";
+                    whereForQry = " like @p0";
                 }
                 else
                 {
-                    whereForQry = " = '" + whereForQry.Replace("'", "''") + "'";
+                    whereForQry = " = @p0";
                 }
+            }
+            else
+            {
+                // the pattern after "like", without its quotes
+                whereValue = whereForQry.Substring(like + 4).Trim().Trim('\'');
+                whereForQry = " like @p0";
             }
         }
 

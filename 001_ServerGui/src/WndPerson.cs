@@ -91,6 +91,7 @@ namespace ServerGui
             catch (Exception exc)
             {
                 Log.Error("Error executing method personWnd response: " + exc.Message);
+                result = false;
             }
 
             return result;

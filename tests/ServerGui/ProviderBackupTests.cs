@@ -16,9 +16,9 @@ namespace Tests.ServerGui
   public class ProviderBackupTests
   {
     [Theory]
-    [InlineData(" IS NOT NULL", 2)]
-    [InlineData(" > '2024-01-01'", 1)]
-    public void BackupZipsTheProviderRowsOfTheChosenRecordings(string where, int rows)
+    [InlineData(" IS NOT NULL", null, 2)]
+    [InlineData(" like @p0", "2024%", 1)]
+    public void BackupZipsTheProviderRowsOfTheChosenRecordings(string where, string value, int rows)
     {
       PostgreSQL.db.Execute("DELETE FROM tvbrowser; DELETE FROM recording");
       PostgreSQL.db.Execute("INSERT INTO recording (id_recording) VALUES (1), (2), (3)");
@@ -29,7 +29,7 @@ namespace Tests.ServerGui
       string zipPath = Path.Combine(Path.GetTempPath(), "providerBackup.zip");
 
       // as FeatureBackupProvider makes the zip
-      OperationRequestHandler rav = new OperationRequestHandler(videos, where, worker);
+      OperationRequestHandler rav = new OperationRequestHandler(videos, where, value, worker);
       ZipFile zip = rav.zipFile;
       zip.AddDirectory(Preferences.tempFolder + Preferences.backupProviderFolder, Preferences.backupProviderFolder);
       zip.SaveProgress += rav.SaveProgress;

@@ -36,8 +36,6 @@ namespace DVR_MS_Backuper.Features
         public void BackupProcess(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = (BackgroundWorker)sender;
-            // the panel subscribes a new backup on every start: this one runs once
-            worker.DoWork -= BackupProcess;
 
             try
             {

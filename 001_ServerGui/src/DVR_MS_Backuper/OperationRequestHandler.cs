@@ -21,10 +21,11 @@ namespace DVR_MS_Backuper
         private readonly BackgroundWorker worker;
 
         /// <param name="videos">The recordings whose provider data is backed up.</param>
-        /// <param name="where">The condition on watched_when that the request chose; "" or one that holds
-        /// "is not null" takes all rows of the recordings.</param>
+        /// <param name="where">The condition on watched_when that the request chose, with its value as the
+        /// parameter @p0; "" or one that holds "is not null" takes all rows of the recordings.</param>
+        /// <param name="value">The value of @p0.</param>
         /// <param name="worker">Is told the progress of the saving.</param>
-        public OperationRequestHandler(VideoEntry[] videos, string where, BackgroundWorker worker)
+        public OperationRequestHandler(VideoEntry[] videos, string where, string value, BackgroundWorker worker)
         {
             this.worker = worker;
 
@@ -33,10 +34,10 @@ namespace DVR_MS_Backuper
                 Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
 
-            string sql = "SELECT * FROM tvbrowser WHERE recording = ANY(@p0)";
+            string sql = "SELECT * FROM tvbrowser WHERE recording = ANY(@p1)";
             if (0 < where.Length && where.IndexOf("is not null", StringComparison.OrdinalIgnoreCase) < 0)
                 sql += " AND watched_when" + where;
-            QueryResult provider = new QueryResult(PostgreSQL.db, sql, (object)videos.Select(video => video.FilePath).ToArray());
+            QueryResult provider = new QueryResult(PostgreSQL.db, sql, value, videos.Select(video => video.FilePath).ToArray());
             provider.ResultDataTable.WriteXml(folder + "\\tvbrowser.xml", XmlWriteMode.WriteSchema);
         }
 
