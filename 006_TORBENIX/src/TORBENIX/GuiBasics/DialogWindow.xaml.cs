@@ -174,9 +174,7 @@ namespace TORBENIX.GuiBasics
             Action action = delegate
             {
                 var dialog = new Dialog();
-                List<String> buttonTexts = null;
-                DialogList list = null;
-                dialog.Init(title, content, icon, ButtonType.OkCancel, buttonTexts, list);
+                dialog.Init(title, content, icon, ButtonType.OkCancel, null, null);
 
                 if(_mainWindow is IBlurEffects)
                     ((IBlurEffects)_mainWindow).ToggleBlurAsync(true);
@@ -216,10 +214,8 @@ namespace TORBENIX.GuiBasics
             Action action = delegate
             {
                 var dialog = new Dialog();
-                DialogList list = null;
-                List<String> buttonTexts = null;
                 // Init runs once, with the requested buttonType; for example, Ok collapses Cancel.
-                dialog.Init(title, content, icon, buttonType, buttonTexts, list);
+                dialog.Init(title, content, icon, buttonType, null, null);
 
                 if(_mainWindow is IBlurEffects)
                     ((IBlurEffects)_mainWindow).ToggleBlurAsync(true);
