@@ -310,11 +310,10 @@ namespace TORBENIX.GuiBasics
         {
             // Returns the UTF-16 code unit of the character; for example, 'A' gives 65 and 'ä'
             // gives 228.
-            string s13 = character.ToString().PadRight(1, ' ');
-            char[] cs13 = s13.ToCharArray();
-            int i13 = cs13[0];
+            string text = character.ToString().PadRight(1, ' ');
+            char[] chars = text.ToCharArray();
 
-            return i13;
+            return chars[0];
         }
 
         /// <summary>
