@@ -31,37 +31,4 @@ namespace DVR.DetectRecordings.TS
         /// </summary>
         Radio
     }
-
-    /// <summary>
-    /// The three overloads take the same packet data as a TransportPacket, a BinaryList or raw
-    /// bytes. One checker can thus be fed from any of them.
-    /// </summary>
-    public interface IFrameChecker
-    { 
-        /// <param name="tp"></param>
-        void CheckTransportPacket(TransportPacket tp);
-
-        /// <param name="blist"></param>
-        void CheckTransportPacket(BinaryList blist);
-
-        /// <param name="array"></param>
-        void CheckTransportPacket(byte[] array);
-
-        FrameType Frame();
-
-        int GetFrameCount();
-    }
-}
-
-namespace DVR.DetectRecordings.Projects
-{
-    /// <summary>
-    /// Values equal the packet lengths in bytes, so (int)PacketSize.M2TS is 192. They must match
-    /// TransportPacket's length constants.
-    /// </summary>
-    public enum PacketSize
-    { 
-        TS = 188,
-        M2TS = 192
-    }
 }
