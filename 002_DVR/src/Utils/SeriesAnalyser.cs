@@ -116,13 +116,13 @@ namespace Utils
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Position GetPosition()
             {
-                return global::Utils.SeriesAnalyser.NumberContext.Position.UNCLEAR;
+                return Position.UNCLEAR;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Kind GetKind()
             {
-                return global::Utils.SeriesAnalyser.NumberContext.Kind.UNCLEAR;
+                return Kind.UNCLEAR;
             }
 
             /// <summary>

@@ -147,9 +147,9 @@ namespace DVR.DetectRecordings.TS
         private struct PositionTimestamp
         { 
             public long Position; 
-            public DVR.DetectRecordings.Basics.Timestamp Time;
+            public Timestamp Time;
 
-            public PositionTimestamp(long _pos, DVR.DetectRecordings.Basics.Timestamp _timesampt)
+            public PositionTimestamp(long _pos, Timestamp _timesampt)
             {
                 Position = _pos;
                 Time = _timesampt;
@@ -162,10 +162,10 @@ namespace DVR.DetectRecordings.TS
         /// </summary>
         private struct TimestampTransition
         {
-            public DVR.DetectRecordings.Basics.Timestamp LastTs; 
-            public DVR.DetectRecordings.Basics.Timestamp NewTs;
+            public Timestamp LastTs; 
+            public Timestamp NewTs;
 
-            public TimestampTransition(DVR.DetectRecordings.Basics.Timestamp _lastTs, DVR.DetectRecordings.Basics.Timestamp _newTs)
+            public TimestampTransition(Timestamp _lastTs, Timestamp _newTs)
             { 
                 LastTs = _lastTs;
                 NewTs = _newTs;

@@ -247,7 +247,7 @@ namespace DVR.DetectRecordings.TS
         /// 
         /// </summary>
         /// <param name="TSarray"></param>
-        public TransportPacket(byte[] TSarray, DVR.DetectRecordings.Basics.Timestamp firstVideoPts, DVR.DetectRecordings.Basics.Timestamp firstPcr)
+        public TransportPacket(byte[] TSarray, Timestamp firstVideoPts, Timestamp firstPcr)
         {
         }
 
@@ -255,7 +255,7 @@ namespace DVR.DetectRecordings.TS
         /// 
         /// </summary>
         /// <param name="TSarray"></param>
-        public TransportPacket(byte[] TSarray, System.Collections.Generic.Dictionary<long, byte> pidPesId, DVR.DetectRecordings.Basics.Timestamp firstVideoPts, DVR.DetectRecordings.Basics.Timestamp firstPcr, bool relaxePesMode)
+        public TransportPacket(byte[] TSarray, Dictionary<long, byte> pidPesId, Timestamp firstVideoPts, Timestamp firstPcr, bool relaxePesMode)
         {
         }
 
