@@ -16,7 +16,7 @@ namespace DVR.DetectRecordings.TS
     /// value therefore wraps at 2^33 * 300 = 2,576,980,377,600 ticks, which is about 26.5 hours.
     /// Differences across the wrap must be taken modulo this value.
     /// </summary>
-    public const long MaxPcrValue = (long)((1L << 33) * 300);
+    public const long MaxPcrValue = (1L << 33) * 300;
 
     /// <summary>
     /// 27,000,000 / 10 = 2,700,000 ticks. Writing the divisor as 1000 / 100 is exact only because
