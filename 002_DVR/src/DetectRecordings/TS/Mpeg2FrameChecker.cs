@@ -29,7 +29,7 @@ namespace DVR.DetectRecordings.TS
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void CheckTransportPacket(byte[] blist)
+    public void CheckTransportPacket(byte[] array)
     {
     }
 

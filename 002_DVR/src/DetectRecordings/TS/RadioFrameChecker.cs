@@ -42,11 +42,11 @@ namespace DVR.DetectRecordings.TS
         /// <summary>
         /// Analyze TransportPacket stored in bytes.
         /// </summary>
-        /// <param name="blist">byte[] TransportPacket</param>
-        public void CheckTransportPacket(byte[] blist)
+        /// <param name="array">byte[] TransportPacket</param>
+        public void CheckTransportPacket(byte[] array)
         {
             // The array is parsed from index 0, so it must begin at the packet's first byte.
-            CheckTransportPacket(new TransportPacket(blist, 0));
+            CheckTransportPacket(new TransportPacket(array, 0));
         } // end CheckTransportPacket
 
         /// <summary>
