@@ -6,7 +6,7 @@ namespace DVR.DetectRecordings.TSdetect {
       /// <summary>
       /// Starts true, so a packet counts as valid unless a check sets this to false.
       /// </summary>
-      private bool ret = true;
+      private bool valid = true;
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public PacketCheck(TransportPacket tp) {
