@@ -87,7 +87,7 @@ namespace DVR.DetectRecordings.TS
             // Each elementary stream entry is 5 fixed bytes (type, PID, info length) plus its
             // descriptors. The loop stops when the counted section bytes run out or fewer than 5
             // bytes remain in the buffer.
-            for (int cw = sectionLength - (t - offset - 1) - PmtParser.TrailerLength; cw > 0 && t + 5 <= tp.Length;)
+            for (int bytesLeft = sectionLength - (t - offset - 1) - PmtParser.TrailerLength; bytesLeft > 0 && t + 5 <= tp.Length;)
             {
 
                 infoLength = ((tp[t + 3] & 0x0f) << 8) | tp[t + 4];
@@ -105,7 +105,7 @@ namespace DVR.DetectRecordings.TS
                 );
 
 
-                cw -= infoLength + 5;
+                bytesLeft -= infoLength + 5;
                 t += infoLength + 5;
 
             }
