@@ -387,7 +387,7 @@ namespace Database
         {
           return new BitmapImage(new Uri("pack://application:,,,/Resources/browser/flag_green.png"));
         }
-        return new BitmapImage(new Uri("pack://application:,,,/Resources/browser/flag_no.png")); ;
+        return new BitmapImage(new Uri("pack://application:,,,/Resources/browser/flag_no.png"));
       }
     }
 
@@ -436,7 +436,7 @@ namespace Database
     {
       // Math.Pow returns a double, which is exact for these small powers of two.
       int flag = (int)System.Math.Pow(2, (int)_flag);
-      if (((int)this.flags & flag) == flag)
+      if ((this.flags & flag) == flag)
       {
         return true;
       }
@@ -674,8 +674,7 @@ namespace Database
     /// </summary>
     private int strHdd2char(string hashCode)
     {
-      string sHashCode = hashCode;
-      uint iHashCode = uint.Parse(sHashCode, System.Globalization.NumberStyles.AllowHexSpecifier);
+      uint iHashCode = uint.Parse(hashCode, System.Globalization.NumberStyles.AllowHexSpecifier);
       int drive = (int)((iHashCode >> 0x1C) * 26 / 16);
       return 65 + drive;
     }

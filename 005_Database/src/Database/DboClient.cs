@@ -64,7 +64,7 @@ namespace Database
     public bool GetFlag(FLAG _flag)
     {
       int flag = (int)Math.Pow(2, (int)_flag);
-      if (((int)this.flags & flag) == flag)
+      if ((this.flags & flag) == flag)
       {
         return true;
       }
