@@ -781,15 +781,15 @@ namespace Database
       // A string longer than its limit is cut to the limit minus one. For pat, 5000 characters
       // become 4095, while exactly 4096 are kept as they are. Nulls are written as "" because
       // LoadFromRow casts every text column to string.
-      string pD = pat?.Length > 4096 ? pat.Substring(0, 4095) : pat ?? "";
-      string pM = pmt?.Length > 4096 ? pmt.Substring(0, 4095) : pmt ?? "";
-      string tVD = techVideo?.Length > 1024 ? techVideo.Substring(0, 1023) : techVideo ?? "";
-      string tOD = techOthers?.Length > 1024 ? techOthers.Substring(0, 1023) : techOthers ?? "";
-      string tFD = techFileformat?.Length > 64 ? techFileformat.Substring(0, 63) : techFileformat ?? "";
-      string tAD = techAudios?.Length > 256 ? techAudios.Substring(0, 255) : techAudios ?? "";
+      string truncatedPat = pat?.Length > 4096 ? pat.Substring(0, 4095) : pat ?? "";
+      string truncatedPmt = pmt?.Length > 4096 ? pmt.Substring(0, 4095) : pmt ?? "";
+      string truncatedVideo = techVideo?.Length > 1024 ? techVideo.Substring(0, 1023) : techVideo ?? "";
+      string truncatedOthers = techOthers?.Length > 1024 ? techOthers.Substring(0, 1023) : techOthers ?? "";
+      string truncatedFileformat = techFileformat?.Length > 64 ? techFileformat.Substring(0, 63) : techFileformat ?? "";
+      string truncatedAudios = techAudios?.Length > 256 ? techAudios.Substring(0, 255) : techAudios ?? "";
       object[] values = { archive_id, possibleMetaIds ?? "", meta_id, techDuration, hashHdd ?? "", hashFile ?? "",
-        tFD, tVD, tAD, tOD, _status, flags, flagComments ?? "", flagColor, storageType ?? "", storagePlace ?? "", storagePlaceSegments ?? "",
-        pD, pM, size, TimeHelper.DateTimeToInt(importDateTime) };
+        truncatedFileformat, truncatedVideo, truncatedAudios, truncatedOthers, _status, flags, flagComments ?? "", flagColor, storageType ?? "", storagePlace ?? "", storagePlaceSegments ?? "",
+        truncatedPat, truncatedPmt, size, TimeHelper.DateTimeToInt(importDateTime) };
       DbConnection.ExecuteNonQuery(ref query, archive_id == 0 ? values.Skip(1).ToArray() : values);
       // The new id is found by matching every written column. It uses the truncated values, since
       // those are what the stored row holds.
@@ -821,10 +821,10 @@ namespace Database
                                                    , techDuration
                                                    , hashHdd ?? ""
                                                    , hashFile ?? ""
-                                                   , tFD
-                                                   , tVD
-                                                   , tAD
-                                                   , tOD
+                                                   , truncatedFileformat
+                                                   , truncatedVideo
+                                                   , truncatedAudios
+                                                   , truncatedOthers
                                                    , _status
                                                    , flags
                                                    , flagComments ?? ""
@@ -832,8 +832,8 @@ namespace Database
                                                    , storageType ?? ""
                                                    , storagePlace ?? ""
                                                    , storagePlaceSegments ?? ""
-                                                   , pD
-                                                   , pM
+                                                   , truncatedPat
+                                                   , truncatedPmt
                                                    , size
                                                    , TimeHelper.DateTimeToInt(importDateTime));
       }
