@@ -71,10 +71,10 @@ namespace Database
       return false;
     }
 
-    public void SetFlag(FLAG _flag, bool _bool)
+    public void SetFlag(FLAG _flag, bool isSet)
     {
       int flag = (int)Math.Pow(2, (int)_flag);
-      if (_bool)
+      if (isSet)
       {
         this.flags |= flag;
       }
