@@ -54,15 +54,12 @@ public class SQLiteDatabase
         string sBackupPath = Settings.GetAppSetting("BackupPath");
         if(sBackupPath == null || (sBackupPath == null ? false : sBackupPath.Length < 1))
         {
-            var sDBStdPathWithName = dbPath;
-            sBackupPath = sDBStdPathWithName.Substring(0, sDBStdPathWithName.IndexOf("\\dalvano.db")) + "\\"+DateTime.Now.USFormatDateTime();
+            sBackupPath = dbPath.Substring(0, dbPath.IndexOf("\\dalvano.db")) + "\\"+DateTime.Now.USFormatDateTime();
             Directory.CreateDirectory(sBackupPath);
         }
 
-        string sFile             = dbPath;
-        string sTargetPath       = sBackupPath;
-        string sDestFile         = System.IO.Path.Combine(sTargetPath, System.IO.Path.GetFileName(sFile));
-        System.IO.File.Copy(sFile, sDestFile, true);
+        string sDestFile = System.IO.Path.Combine(sBackupPath, System.IO.Path.GetFileName(dbPath));
+        System.IO.File.Copy(dbPath, sDestFile, true);
         return true;
     }
 
@@ -509,7 +506,7 @@ public class SQLiteDatabase
     {
         try
         {
-            int res = ExecuteNonQuery( "vacuum" );
+            ExecuteNonQuery( "vacuum" );
         }
         catch ( Exception )
         {
