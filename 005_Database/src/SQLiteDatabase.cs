@@ -13,7 +13,7 @@ public class SQLiteDatabase
 
     private string _pathOfDatabase = null;
 
-    private const string dbDate = "24"; /* this is the needed db version */
+    private const string dbVersion = "24"; /* this is the needed db version */
 
     private SQLiteConnection _connection;
     private SQLiteCommand _command;
@@ -123,7 +123,7 @@ public class SQLiteDatabase
 
             Dictionary<string, string> versionData = new Dictionary<string, string>();
 
-            versionData["version"] = dbDate;
+            versionData["version"] = dbVersion;
             Insert("version", versionData);
         }
         else
@@ -132,14 +132,14 @@ public class SQLiteDatabase
 
             /* read db version */
             dt = GetDataTable("select version from version");
-            if (dbDate == dt.Rows[0][0].ToString())
+            if (dbVersion == dt.Rows[0][0].ToString())
             {
                 Log.LogEvent("SQLiteDatabase", Log.Level.Debug2, "db version is valid, version=" + dt.Rows[0][0].ToString());
                 return; /* everything OK => return here */
             }
         }
 
-        Log.LogEvent("SQLiteDatabase", Log.Level.Debug2, "db version is invalid, expected version=" + dbDate);
+        Log.LogEvent("SQLiteDatabase", Log.Level.Debug2, "db version is invalid, expected version=" + dbVersion);
 
 
         /* if we reach this point, we have to initiate a db creation */
@@ -244,7 +244,7 @@ public class SQLiteDatabase
         /* store the current db version */
         ExecuteNonQuery("create table version (version TEXT)");
         data.Clear();
-        data["version"] = dbDate;
+        data["version"] = dbVersion;
         Insert("version", data);
     }
 
