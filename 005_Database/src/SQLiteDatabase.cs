@@ -382,7 +382,7 @@ public class SQLiteDatabase
         {
             foreach (KeyValuePair<String, String> val in data)
             {
-                vals += val.Key.ToString() + " = @" + val.Key + ",";
+                vals += val.Key + " = @" + val.Key + ",";
             }
             vals = vals.Substring(0, vals.Length - 1);
         }
@@ -430,7 +430,7 @@ public class SQLiteDatabase
 
         foreach (KeyValuePair<String, String> val in data)
         {
-            columns += val.Key.ToString() + ",";
+            columns += val.Key + ",";
             values += "@" + val.Key + ",";
         }
 
