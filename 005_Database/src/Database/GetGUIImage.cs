@@ -58,8 +58,7 @@ namespace Database
       MemoryStream stream = new MemoryStream(bytes) { Position = 0 };
       try
       {
-        Image drawing = Image.FromStream(stream);
-        return drawing;
+        return Image.FromStream(stream);
       }
       catch (Exception)
       {
