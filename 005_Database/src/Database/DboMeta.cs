@@ -413,29 +413,29 @@ namespace Database
         }
 
         // Daten aus CommonSql-Abfrage ("selectMetaStr") in Klassenvariablen holen 
-        private void ReadRow( DataRow ai )
+        private void ReadRow( DataRow row )
         {
-            meta_id = Convert.ToInt32( ai["meta_id"] );
+            meta_id = Convert.ToInt32( row["meta_id"] );
 
-            _metaSrc = ai["metaSrc"].ToString();
-            _metaSrc_id = ai["metaSrc_id"].ToString();
-            _metaSrc_id2 = ai["metaSrc_id2"].ToString();
-            _metaUpdateTime = DateExt.ParseUSDateTime( ai["metaUpdateTime"] );
-            _name = ai["name"].ToString();
-            _nameSub = ai["nameSub"].ToString();
-            _seriesSeasonNo = (int) ai["seriesSeasonNo"];
-            _seriesEpisodeNo = (int) ai["seriesEpisodeNo"];
-            _description = ai["description"].ToString();
-            _actors = ai["actors"].ToString();
-            _directors = ai["directors"].ToString();
-            _writers = ai["writers"].ToString();
-            _genres = ai["genres"].ToString();
-            _coverPath = ai["coverPath"].ToString();
-            _coverUpdateTime = DateExt.ParseUSDateTime( ai["coverUpdateTime"] );
-            _published = DateExt.ParseUSDateTime( ai["published"] );
-            _fsk = (int) ai["fsk"];
-            _durationPreset = (int) ai["durationPreset"];
-            _videos = ai["videos"].ToString();
+            _metaSrc = row["metaSrc"].ToString();
+            _metaSrc_id = row["metaSrc_id"].ToString();
+            _metaSrc_id2 = row["metaSrc_id2"].ToString();
+            _metaUpdateTime = DateExt.ParseUSDateTime( row["metaUpdateTime"] );
+            _name = row["name"].ToString();
+            _nameSub = row["nameSub"].ToString();
+            _seriesSeasonNo = (int) row["seriesSeasonNo"];
+            _seriesEpisodeNo = (int) row["seriesEpisodeNo"];
+            _description = row["description"].ToString();
+            _actors = row["actors"].ToString();
+            _directors = row["directors"].ToString();
+            _writers = row["writers"].ToString();
+            _genres = row["genres"].ToString();
+            _coverPath = row["coverPath"].ToString();
+            _coverUpdateTime = DateExt.ParseUSDateTime( row["coverUpdateTime"] );
+            _published = DateExt.ParseUSDateTime( row["published"] );
+            _fsk = (int) row["fsk"];
+            _durationPreset = (int) row["durationPreset"];
+            _videos = row["videos"].ToString();
 
             _saveEnabled = true;
         }

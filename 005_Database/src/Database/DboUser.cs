@@ -129,22 +129,22 @@ namespace Database
         }
 
         // Daten aus CommonSql-Abfrage ("selectMetaStr") in Klassenvariablen holen 
-        private void ReadRow(DataRow ai)
+        private void ReadRow(DataRow row)
         {
-            user_id = Convert.ToInt32(ai["user_id"]);
+            user_id = Convert.ToInt32(row["user_id"]);
 
-            userName = ai["userName"].ToString();
-            password = ai["password"].ToString();
-            fskLimit = (int)ai["fskLimit"];
-            searchLimit = ai["searchLimit"].ToString();
-            timeLimit = Convert.ToInt32(ai["timeLimit"]);
-            timeRangeStart = DateExt.ParseUSDateTime(ai["timeRangeStart"]);
-            timeRangeEnd  = DateExt.ParseUSDateTime(ai["timeRangeEnd"]);
-            ignoreSeachNames = ((int)ai["ignoreSeachNames"] == 1);
-            searchNames = ai["searchNames"].ToString();
-            ignoreDeviceNames = ((int)ai["ignoreDeviceNames"] == 1);
-            deviceNames = ai["deviceNames"].ToString();
-            webConfig = ai["webConfig"].ToString();
+            userName = row["userName"].ToString();
+            password = row["password"].ToString();
+            fskLimit = (int)row["fskLimit"];
+            searchLimit = row["searchLimit"].ToString();
+            timeLimit = Convert.ToInt32(row["timeLimit"]);
+            timeRangeStart = DateExt.ParseUSDateTime(row["timeRangeStart"]);
+            timeRangeEnd  = DateExt.ParseUSDateTime(row["timeRangeEnd"]);
+            ignoreSeachNames = ((int)row["ignoreSeachNames"] == 1);
+            searchNames = row["searchNames"].ToString();
+            ignoreDeviceNames = ((int)row["ignoreDeviceNames"] == 1);
+            deviceNames = row["deviceNames"].ToString();
+            webConfig = row["webConfig"].ToString();
 
 
             _saveEnabled = true;

@@ -31,16 +31,16 @@ namespace Database
             if (dt == null || dt.Rows.Count != 1)
                 return;
 
-            DataRow ai = dt.Rows[0];
+            DataRow row = dt.Rows[0];
 
             user_id = _user_id;
             meta_id = _meta_id;
-            comment = ai["comment"].ToString();
-            ratingCustom = (int) ai["ratingCustom"];
-            watchedPosition = (int) ai["watchedPosition"];
-            lastWatched = DateExt.ParseUSDateTime( ai["lastWatched"] );
-            flags = (int) ai["flags"];
-            flagComments = ai["flagComments"].ToString();
+            comment = row["comment"].ToString();
+            ratingCustom = (int) row["ratingCustom"];
+            watchedPosition = (int) row["watchedPosition"];
+            lastWatched = DateExt.ParseUSDateTime( row["lastWatched"] );
+            flags = (int) row["flags"];
+            flagComments = row["flagComments"].ToString();
         }
 
         // Konstruktor: schon bestehender Datensatz
