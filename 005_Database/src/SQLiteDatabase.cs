@@ -473,8 +473,7 @@ public class SQLiteDatabase
             if (tables == null)
                 return false;
 
-            int t = tables.Rows.Count;
-            for (int i = 0; i < t; i++)
+            for (int i = 0; i < tables.Rows.Count; i++)
             {
                 ExecuteNonQuery("drop table " + tables.Rows[i]["NAME"]);
             }
