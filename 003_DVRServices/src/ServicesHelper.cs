@@ -49,7 +49,7 @@ namespace DVR.Services {
       }
     }
 
-    internal static bool ToStringExt(object sender, object text, object format, System.Net.Security.SslPolicyErrors error) {
+    internal static bool ValidateServerCertificate(object sender, object certificate, object chain, System.Net.Security.SslPolicyErrors error) {
       return false;
     }
 
