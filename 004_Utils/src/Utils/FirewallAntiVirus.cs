@@ -59,7 +59,7 @@ namespace Utils
         var searcher = new ManagementObjectSearcher(@"root\SecurityCenter2", "SELECT * FROM AntivirusProduct");
         foreach (ManagementObject o in searcher.Get())
         {
-          avSoftware.Add(GetFirewallProductState(o));
+          avSoftware.Add(GetAntiVirusProductState(o));
         }
       }
       catch
@@ -74,7 +74,7 @@ namespace Utils
           var searcher = new ManagementObjectSearcher(@"root\SecurityCenter", "SELECT * FROM AntivirusProduct");
           foreach (ManagementObject o in searcher.Get())
           {
-            avSoftware.Add(GetFirewallProductState(o));
+            avSoftware.Add(GetAntiVirusProductState(o));
           }
         }
         catch
@@ -89,7 +89,7 @@ namespace Utils
     /// the update flags, checked digit by digit. A first scan digit 1 means scanning is on, a first
     /// update digit 1 that the signatures are out of date.
     /// </summary>
-    private static string GetFirewallProductState(ManagementBaseObject product)
+    private static string GetAntiVirusProductState(ManagementBaseObject product)
     {
       int productStateInt = System.Convert.ToInt32(product["productState"]);
       // turning it to hex
