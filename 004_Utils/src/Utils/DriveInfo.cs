@@ -298,8 +298,8 @@ namespace Utils
       }
 
       List<DriveInfoObj> allDrivesInfo = DriveInfo.GetAllDrivesInfo(false);
-      DriveInfoObj driveInfoObj1;
-      string str1;
+      DriveInfoObj result;
+      string driveRoot;
 
       if (!Utils.FileIO.IsExtensionPath(volume)
         && (!volume.StartsWith(@"\\") || volume.Contains(@"\\?\"))
@@ -309,84 +309,83 @@ namespace Utils
         // becomes "D:"; a single character that is not a fixed drive is kept as it is.
         if (volume.Length >= 2 || (volume.Length >= 1 && !Utils.FileIO.IsFixedDrive(volume + "\\")))
         {
-          str1 = volume.Length >= 2 ? volume.Substring(0, 2) : volume;
+          driveRoot = volume.Length >= 2 ? volume.Substring(0, 2) : volume;
         }
         else
         {
           Interop.WIN32_FILE_ATTRIBUTE_DATA win32FileAttributeData;
           Interop.GetFileAttributesEx("\\\\?\\Volume\\" + volume, 0, out win32FileAttributeData);
           // Get DriveInfo.WIN32_FILE_ATTRIBUTE_DATA Structure
-          DriveInfoObj driveInfoObj2 = new DriveInfoObj();
-          var ulSize = new StringBuilder(256);
+          DriveInfoObj volumeInfo = new DriveInfoObj();
+          var volumeNameBuffer = new StringBuilder(256);
           uint serialNumber = 0;
           uint maxComponentLength = 0;
           uint fileSystemFlags = 0;
-          var bSuccess = GetVolumeInformation("\\\\?\\Volume\\" + volume, ulSize, 256, ref serialNumber, ref maxComponentLength, ref fileSystemFlags, null, 0);
+          var bSuccess = GetVolumeInformation("\\\\?\\Volume\\" + volume, volumeNameBuffer, 256, ref serialNumber, ref maxComponentLength, ref fileSystemFlags, null, 0);
           if (bSuccess != 0L)
           {
-            driveInfoObj2.volumeName = ulSize.ToString();
+            volumeInfo.volumeName = volumeNameBuffer.ToString();
           }
           // Formatted as eight hex digits, e.g. 0x1A2B becomes "00001A2B".
-          driveInfoObj2.physical_serial = win32FileAttributeData.vol_serial.volumeid.ToString("X8");
-          driveInfoObj1 = driveInfoObj2;
-          return driveInfoObj1;
+          volumeInfo.physical_serial = win32FileAttributeData.vol_serial.volumeid.ToString("X8");
+          return volumeInfo;
         }
       }
       else
       {
-        str1 = volume;
+        driveRoot = volume;
       }
 
       // Runs only once; the body always returns.
       for (;;)
       {
-        driveInfoObj1 = new DriveInfoObj();
-        if (str1.Length < 2)
+        result = new DriveInfoObj();
+        if (driveRoot.Length < 2)
         {
           if (!Utils.FileIO.IsRemovableDrive(volume))
           {
-            driveInfoObj1.volumeName = Localization4Server.GetLocalizedString("476"); // Nicht verfuegbares Volume
+            result.volumeName = Localization4Server.GetLocalizedString("476"); // Nicht verfuegbares Volume
           }
         }
         else
         {
-          if (str1.Length == 2)
-            str1 += "\\";
-          else if (!str1.EndsWith("\\"))
-            str1 += "\\";
-          // Matches on the letter from volume, not str1, uppercased, e.g. "d:" becomes "D:".
-          string str2 = volume.Substring(0, 2).ToUpper();
+          if (driveRoot.Length == 2)
+            driveRoot += "\\";
+          else if (!driveRoot.EndsWith("\\"))
+            driveRoot += "\\";
+          // Matches on the letter from volume, not driveRoot, uppercased, e.g. "d:" becomes "D:".
+          string driveLetter = volume.Substring(0, 2).ToUpper();
           try
           {
-            foreach (DriveInfoObj driveInfoObj2 in allDrivesInfo)
+            foreach (DriveInfoObj scannedDrive in allDrivesInfo)
             {
-              if (driveInfoObj2.tmpLetter == str2)
+              if (scannedDrive.tmpLetter == driveLetter)
               {
-                driveInfoObj1.isNetDrive = driveInfoObj2.isNetDrive;
-                driveInfoObj1.logical_volSerial = driveInfoObj2.logical_volSerial;
-                driveInfoObj1.model = driveInfoObj2.model;
-                driveInfoObj1.physical_serial = driveInfoObj2.physical_serial;
-                driveInfoObj1.physical_signature = driveInfoObj2.physical_signature;
-                driveInfoObj1.serial = driveInfoObj2.serial;
-                driveInfoObj1.size = driveInfoObj2.size;
-                driveInfoObj1.tmpLetter = driveInfoObj2.tmpLetter;
-                driveInfoObj1.volumeName = driveInfoObj2.volumeName;
+                result.isNetDrive = scannedDrive.isNetDrive;
+                result.logical_volSerial = scannedDrive.logical_volSerial;
+                result.model = scannedDrive.model;
+                result.physical_serial = scannedDrive.physical_serial;
+                result.physical_signature = scannedDrive.physical_signature;
+                result.serial = scannedDrive.serial;
+                result.size = scannedDrive.size;
+                result.tmpLetter = scannedDrive.tmpLetter;
+                result.volumeName = scannedDrive.volumeName;
               }
             }
-            if (string.IsNullOrEmpty(driveInfoObj1.volumeName) && Utils.FileIO.IsFloppyDrive(volume))
+            if (string.IsNullOrEmpty(result.volumeName) && Utils.FileIO.IsFloppyDrive(volume))
             {
-              driveInfoObj1.volumeName = Localization4Server.GetLocalizedString("480"); // Nicht verfuegbar, keine Diskette eingelegt. 
+              result.volumeName = Localization4Server.GetLocalizedString("480"); // Nicht verfuegbar, keine Diskette eingelegt. 
             }
           }
           catch
           {
           }
-          if (volume != null && string.IsNullOrWhiteSpace(driveInfoObj1.volumeName) && !Utils.FileIO.IsRemovableDrive(volume))
+          if (volume != null && string.IsNullOrWhiteSpace(result.volumeName) && !Utils.FileIO.IsRemovableDrive(volume))
           {
-            driveInfoObj1.volumeName = Localization4Server.GetLocalizedString("476"); // Nicht verfuegbares Volume
+            result.volumeName = Localization4Server.GetLocalizedString("476"); // Nicht verfuegbares Volume
           }
         }
-        return driveInfoObj1;
+        return result;
       }
     }
 
