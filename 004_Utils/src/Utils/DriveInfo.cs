@@ -146,14 +146,14 @@ namespace Utils
         {
           try
           {
-            DriveInfo.WqlData wqlData1 = (DriveInfo.WqlData)DriveInfo.wqlCollectionList[i];
-            DriveInfo.WqlData wqlData2 = (DriveInfo.WqlData)DriveInfo.wqlCollectionList[j];
+            DriveInfo.WqlData wqlData1 = DriveInfo.wqlCollectionList[i];
+            DriveInfo.WqlData wqlData2 = DriveInfo.wqlCollectionList[j];
             // Unboxing to uint throws when DriveIndex is missing, and the pair is then skipped by
             // the catch.
             if ((uint)wqlData1.diskObj.Properties["DriveIndex"].Value == (uint)wqlData2.diskObj.Properties["DriveIndex"].Value)
             {
-              DriveInfo.DiskToPartition diskToPartition1 = (DriveInfo.DiskToPartition)wqlData1.wqlData[0];
-              DriveInfo.DiskToPartition diskToPartition2 = (DriveInfo.DiskToPartition)wqlData2.wqlData[0];
+              DriveInfo.DiskToPartition diskToPartition1 = wqlData1.wqlData[0];
+              DriveInfo.DiskToPartition diskToPartition2 = wqlData2.wqlData[0];
               foreach (ManagementBaseObject managementBaseObject in diskToPartition2.logicalList)
                 diskToPartition1.logicalList.Add(managementBaseObject);
               DriveInfo.wqlCollectionList.RemoveAt(j);
@@ -167,9 +167,9 @@ namespace Utils
       }
       foreach (DriveInfo.WqlData wqlData in DriveInfo.wqlCollectionList)
       {
-        DriveInfo.DiskToPartition partitionList = (DriveInfo.DiskToPartition)wqlData.wqlData[0];
+        DriveInfo.DiskToPartition partitionList = wqlData.wqlData[0];
         // WMI paths must have backslashes doubled inside a WQL string literal.
-        foreach (ManagementBaseObject disktodrive1 in new ManagementObjectSearcher(new ManagementScope(@"root\CIMV2"), new ObjectQuery("SELECT * FROM Win32_DiskDriveToDiskPartition WHERE Antecedent = '" + ((ManagementObject)wqlData.diskObj).Path.Path.Replace("\\", "\\\\") + "'")).Get())
+        foreach (ManagementBaseObject disktodrive1 in new ManagementObjectSearcher(new ManagementScope(@"root\CIMV2"), new ObjectQuery("SELECT * FROM Win32_DiskDriveToDiskPartition WHERE Antecedent = '" + wqlData.diskObj.Path.Path.Replace("\\", "\\\\") + "'")).Get())
         {
           try
           {
@@ -204,14 +204,14 @@ namespace Utils
         drive = new DriveInfoObj();
         try
         {
-          ManagementObject manageObj = (ManagementObject)wqlData.diskObj;
-          DriveInfo.DiskToPartition diskToPartition = (DriveInfo.DiskToPartition)wqlData.wqlData[0];
+          ManagementObject manageObj = wqlData.diskObj;
+          DriveInfo.DiskToPartition diskToPartition = wqlData.wqlData[0];
           ManagementObject partition = diskToPartition.partition;
           // Index 0 is the entry built from the share query, so its first logical object is used
           // for each drive.
-          ManagementBaseObject wqlObj = (ManagementBaseObject)diskToPartition.logicalList[0];
+          ManagementBaseObject wqlObj = diskToPartition.logicalList[0];
           Dictionary<string, string> diskPropDict = DriveInfo.GetPropertyList(manageObj, 0);
-          Dictionary<string, string> partitionDict = (Dictionary<string, string>)null;
+          Dictionary<string, string> partitionDict = null;
           if (partition != null)
             partitionDict = DriveInfo.GetPropertyList(partition, 1);
           Dictionary<string, string> controllerDict = DriveInfo.GetPropertyList(wqlObj, 2);

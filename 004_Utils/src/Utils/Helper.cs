@@ -51,7 +51,7 @@ namespace Utils
       // Evaluate
       while (dblBytes > 1024 && i < sizes.Length - 1)
       {
-        dblBytes /= (int)1024;
+        dblBytes /= 1024;
         i++;
       }
 
