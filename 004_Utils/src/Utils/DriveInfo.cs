@@ -56,11 +56,11 @@ namespace Utils
     private class WqlData
     {
       public ManagementObject diskObj;
-      public List<DriveInfo.DiskToPartition> wqlData;
+      public List<DriveInfo.DiskToPartition> diskToPartitions;
 
       public WqlData()
       {
-        wqlData = new List<DriveInfo.DiskToPartition>();
+        diskToPartitions = new List<DriveInfo.DiskToPartition>();
       }
     }
 
@@ -132,7 +132,7 @@ namespace Utils
           ManagementObject wqlObj2 = new ManagementObject(new ManagementScope(@"\\.\root\directory\LDAP"), new ManagementPath((string)wqlObj1.Properties["Element"].Value), new ObjectGetOptions());
           wqlData.diskObj = wqlObj2;
           diskToPartition.logicalList.Add(wqlObj2);
-          wqlData.wqlData.Add(diskToPartition);
+          wqlData.diskToPartitions.Add(diskToPartition);
           wqlCollectionList.Add(wqlData);
         }
         catch
@@ -152,8 +152,8 @@ namespace Utils
             // the catch.
             if ((uint)wqlData1.diskObj.Properties["DriveIndex"].Value == (uint)wqlData2.diskObj.Properties["DriveIndex"].Value)
             {
-              DriveInfo.DiskToPartition diskToPartition1 = wqlData1.wqlData[0];
-              DriveInfo.DiskToPartition diskToPartition2 = wqlData2.wqlData[0];
+              DriveInfo.DiskToPartition diskToPartition1 = wqlData1.diskToPartitions[0];
+              DriveInfo.DiskToPartition diskToPartition2 = wqlData2.diskToPartitions[0];
               foreach (ManagementBaseObject managementBaseObject in diskToPartition2.logicalList)
                 diskToPartition1.logicalList.Add(managementBaseObject);
               DriveInfo.wqlCollectionList.RemoveAt(j);
@@ -167,23 +167,23 @@ namespace Utils
       }
       foreach (DriveInfo.WqlData wqlData in DriveInfo.wqlCollectionList)
       {
-        DriveInfo.DiskToPartition partitionList = wqlData.wqlData[0];
+        DriveInfo.DiskToPartition firstEntry = wqlData.diskToPartitions[0];
         // WMI paths must have backslashes doubled inside a WQL string literal.
-        foreach (ManagementBaseObject disktodrive1 in new ManagementObjectSearcher(new ManagementScope(@"root\CIMV2"), new ObjectQuery("SELECT * FROM Win32_DiskDriveToDiskPartition WHERE Antecedent = '" + wqlData.diskObj.Path.Path.Replace("\\", "\\\\") + "'")).Get())
+        foreach (ManagementBaseObject diskToPartitionLink in new ManagementObjectSearcher(new ManagementScope(@"root\CIMV2"), new ObjectQuery("SELECT * FROM Win32_DiskDriveToDiskPartition WHERE Antecedent = '" + wqlData.diskObj.Path.Path.Replace("\\", "\\\\") + "'")).Get())
         {
           try
           {
-            ManagementObject wqlObj = new ManagementObject(new ManagementScope(@"\\.\root\directory\LDAP"), new ManagementPath((string)disktodrive1.Properties["Dependent"].Value), new ObjectGetOptions());
-            partitionList.partition = wqlObj;
+            ManagementObject partitionObj = new ManagementObject(new ManagementScope(@"\\.\root\directory\LDAP"), new ManagementPath((string)diskToPartitionLink.Properties["Dependent"].Value), new ObjectGetOptions());
+            firstEntry.partition = partitionObj;
             DriveInfo.DiskToPartition diskToPartition = new DriveInfo.DiskToPartition();
-            diskToPartition.logicalList.Add(wqlObj);
-            wqlData.wqlData.Add(diskToPartition);
-            foreach (ManagementBaseObject disktodrive2 in new ManagementObjectSearcher(new ManagementScope(@"root\CIMV2"), new ObjectQuery("SELECT * FROM Win32_LogicalDiskToPartition WHERE Antecedent = '" + wqlObj.Path.Path.Replace("\\", "\\\\") + "'")).Get())
+            diskToPartition.logicalList.Add(partitionObj);
+            wqlData.diskToPartitions.Add(diskToPartition);
+            foreach (ManagementBaseObject logicalToPartitionLink in new ManagementObjectSearcher(new ManagementScope(@"root\CIMV2"), new ObjectQuery("SELECT * FROM Win32_LogicalDiskToPartition WHERE Antecedent = '" + partitionObj.Path.Path.Replace("\\", "\\\\") + "'")).Get())
             {
               try
               {
-                ManagementObject wqlObj1 = new ManagementObject(new ManagementScope(@"\\.\root\directory\LDAP"), new ManagementPath((string)disktodrive2.Properties["Dependent"].Value), new ObjectGetOptions());
-                diskToPartition.logicalList.Add(wqlObj1);
+                ManagementObject logicalDiskObj = new ManagementObject(new ManagementScope(@"\\.\root\directory\LDAP"), new ManagementPath((string)logicalToPartitionLink.Properties["Dependent"].Value), new ObjectGetOptions());
+                diskToPartition.logicalList.Add(logicalDiskObj);
               }
               catch
               {
@@ -204,18 +204,18 @@ namespace Utils
         drive = new DriveInfoObj();
         try
         {
-          ManagementObject manageObj = wqlData.diskObj;
-          DriveInfo.DiskToPartition diskToPartition = wqlData.wqlData[0];
+          ManagementObject diskObj = wqlData.diskObj;
+          DriveInfo.DiskToPartition diskToPartition = wqlData.diskToPartitions[0];
           ManagementObject partition = diskToPartition.partition;
           // Index 0 is the entry built from the share query, so its first logical object is used
           // for each drive.
-          ManagementBaseObject wqlObj = diskToPartition.logicalList[0];
-          Dictionary<string, string> diskPropDict = DriveInfo.GetPropertyList(manageObj, 0);
+          ManagementBaseObject logicalDiskObj = diskToPartition.logicalList[0];
+          Dictionary<string, string> diskPropDict = DriveInfo.GetPropertyList(diskObj, 0);
           Dictionary<string, string> partitionDict = null;
           if (partition != null)
             partitionDict = DriveInfo.GetPropertyList(partition, 1);
-          Dictionary<string, string> controllerDict = DriveInfo.GetPropertyList(wqlObj, 2);
-          foreach (KeyValuePair<string, string> keyValuePair in controllerDict)
+          Dictionary<string, string> logicalDiskDict = DriveInfo.GetPropertyList(logicalDiskObj, 2);
+          foreach (KeyValuePair<string, string> keyValuePair in logicalDiskDict)
           {
             if (keyValuePair.Key != "DriveLetter")
             {
@@ -245,17 +245,17 @@ namespace Utils
 
               // Only network (4) and local (3) drives are kept; a missing key throws and the disk
               // is skipped by the outer catch.
-              if (controllerDict["DriveType"] == "4" || controllerDict["DriveType"] == "3") // show network drives
+              if (logicalDiskDict["DriveType"] == "4" || logicalDiskDict["DriveType"] == "3") // show network drives
               {
                 try
                 {
-                  if (controllerDict["DriveType"] == "4")
+                  if (logicalDiskDict["DriveType"] == "4")
                   {
                     drive.isNetDrive = true;
                   }
                   else
                   {
-                    drive.logical_volSerial = controllerDict["VolumeSerialNumber"];
+                    drive.logical_volSerial = logicalDiskDict["VolumeSerialNumber"];
                   }
                   drive.model = diskPropDict["Model"];
                   drive.physical_signature = diskPropDict["Signature"];
@@ -263,11 +263,11 @@ namespace Utils
                   // partitionDict is null when no partition was found, and a partition may have no
                   // serial number: serial then stays null.
                   partitionDict?.TryGetValue("SerialNumber", out drive.serial);
-                  drive.size = controllerDict["Size"];
+                  drive.size = logicalDiskDict["Size"];
                   drive.model = diskPropDict["Model"];
                   partitionDict?.TryGetValue("SerialNumber", out drive.serial);
-                  drive.tmpLetter = controllerDict["DriveLetter"];
-                  drive.volumeName = controllerDict["VolumeName"];
+                  drive.tmpLetter = logicalDiskDict["DriveLetter"];
+                  drive.volumeName = logicalDiskDict["VolumeName"];
                 }
                 catch
                 {
