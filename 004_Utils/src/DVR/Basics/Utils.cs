@@ -57,7 +57,7 @@ namespace Utils
         {
         }
         DateTime start;
-        string t;
+        string text;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
         {
@@ -99,7 +99,7 @@ namespace Utils
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsNetwortDrive(string path)
+        public static bool IsNetworkDrive(string path)
         {
             return false;
         }
@@ -202,7 +202,7 @@ namespace Utils
         static extern short GetKeyState(int keyCode);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static KeyStates GetKeyStatus(Keys b)
+        static KeyStates GetKeyStatus(Keys key)
         {
             return KeyStates.None;
         }
