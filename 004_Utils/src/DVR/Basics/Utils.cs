@@ -319,11 +319,7 @@ namespace SevenZip
     /// </summary>
     public enum CoderPropID
     {
-        /// <summary>
-        /// The char literal '\x0400' converts to the integer 0x400 (1024), so DictionarySize is
-        /// 0x400 like the other hex values.
-        /// </summary>
-        DictionarySize = '\x0400',
+        DictionarySize = 0x400,
         UsedMemorySize,
         Order,
         PosStateBits = 0x440,
