@@ -90,8 +90,7 @@ namespace Utils
     {
       get
       {
-        var directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
-        return directoryPath;
+        return Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
       }
     }
 
@@ -122,8 +121,7 @@ namespace Utils
     {
       get
       {
-        var directoryPath = Path.Combine(Preferences.DocumentsFolder, Preferences.ProductName + "\\Data" + Preferences.Version.ToString());
-        return directoryPath;
+        return Path.Combine(Preferences.DocumentsFolder, Preferences.ProductName + "\\Data" + Preferences.Version.ToString());
       }
     }
 
@@ -155,7 +153,7 @@ namespace Utils
     {
       get
       {
-        return int.Parse(System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString());
+        return System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major;
       }
     }
 

@@ -374,8 +374,7 @@ namespace Utils
                 // Enum.Parse is case-sensitive. A null name throws ArgumentNullException and an
                 // unknown name throws ArgumentException. A numeric string such as "2" parses to
                 // that underlying value even when no member has it.
-                object o = Enum.Parse(typeof(Log.Level), logLevel);
-                return (Log.Level)o;
+                return (Log.Level)Enum.Parse(typeof(Log.Level), logLevel);
             }
             // Stores the member name rather than the number, so the getter's Enum.Parse
             // round-trips it.
