@@ -53,7 +53,7 @@ namespace Utils
     /// <summary>
     /// A local Windows path of at least minLength characters: a drive letter, then ":" if longer.
     /// </summary>
-    public static bool IsWin81Path(string path, int minLength)
+    public static bool IsDriveLetterPath(string path, int minLength)
     {
       return path.Length >= System.Math.Max(minLength, 1) && char.IsLetter(path[0]) && (path.Length == 1 || path[1] == ':');
     }

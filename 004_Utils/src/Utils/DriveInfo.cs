@@ -303,7 +303,7 @@ namespace Utils
 
       if (!Utils.FileIO.IsExtensionPath(volume)
         && (!volume.StartsWith(@"\\") || volume.Contains(@"\\?\"))
-        && Utils.FileIO.IsWin81Path(volume, 1))
+        && Utils.FileIO.IsDriveLetterPath(volume, 1))
       {
         // Any input of two or more characters is reduced to its first two, e.g. "D:\Movies"
         // becomes "D:"; a single character that is not a fixed drive is kept as it is.
