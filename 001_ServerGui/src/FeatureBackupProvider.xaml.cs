@@ -15,24 +15,24 @@ namespace ServerGui
     /// </summary>
     public partial class FeatureBackupProvider : UserControl
     {
-        private readonly BackgroundWorker downloadWorker = new BackgroundWorker();
+        private readonly BackgroundWorker backupWorker = new BackgroundWorker();
 
 
         // Initialize the form
         public FeatureBackupProvider()
         {
             InitializeComponent();
-            downloadWorker.DoWork += new DoWorkEventHandler(Backup);
-            downloadWorker.ProgressChanged += new ProgressChangedEventHandler(UpdateProgress);
-            downloadWorker.WorkerReportsProgress = true;
-            downloadWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackupFinished);
+            backupWorker.DoWork += new DoWorkEventHandler(Backup);
+            backupWorker.ProgressChanged += new ProgressChangedEventHandler(UpdateProgress);
+            backupWorker.WorkerReportsProgress = true;
+            backupWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackupFinished);
         }
        
 
         private void StartBackup(object sender, RoutedEventArgs e)
         {
             Cursor = System.Windows.Input.Cursors.Wait;
-            downloadWorker.RunWorkerAsync();
+            backupWorker.RunWorkerAsync();
         }
 
 
@@ -113,11 +113,11 @@ namespace ServerGui
                 if (e.Cancel)
                     return;
 
-                OperationRequestHandler rav = new OperationRequestHandler(res, wnd == null ? "" : wnd.whereForQry, wnd?.whereValue, downloadWorker);
-                zip = rav.zipFile;
+                OperationRequestHandler providerBackup = new OperationRequestHandler(res, wnd == null ? "" : wnd.whereForQry, wnd?.whereValue, backupWorker);
+                zip = providerBackup.zipFile;
                 zip.AddDirectory(Preferences.tempFolder + Preferences.backupProviderFolder, Preferences.backupProviderFolder);
 
-                zip.SaveProgress += rav.SaveProgress;
+                zip.SaveProgress += providerBackup.SaveProgress;
                 zip.Save(Dispatcher.Invoke(() => FeatureList.FeatureListInstance.txt_copyTargetFolder.Text));
             }
             catch (Exception exc)

@@ -29,10 +29,10 @@ namespace Tests.ServerGui
       string zipPath = Path.Combine(Path.GetTempPath(), "providerBackup.zip");
 
       // as FeatureBackupProvider makes the zip
-      OperationRequestHandler rav = new OperationRequestHandler(videos, where, value, worker);
-      ZipFile zip = rav.zipFile;
+      OperationRequestHandler providerBackup = new OperationRequestHandler(videos, where, value, worker);
+      ZipFile zip = providerBackup.zipFile;
       zip.AddDirectory(Preferences.tempFolder + Preferences.backupProviderFolder, Preferences.backupProviderFolder);
-      zip.SaveProgress += rav.SaveProgress;
+      zip.SaveProgress += providerBackup.SaveProgress;
       zip.Save(zipPath);
 
       var backup = new DataSet();
