@@ -8,13 +8,13 @@ namespace ServerGui {
     public partial class FeatureVidBackup : UserControl {
         readonly BackgroundWorker backupWorker = new BackgroundWorker();
         // the backup that the worker runs, made anew at each start
-        DVR_MS_Backuper.Features.DVR_Backup dvrB;
+        DVR_MS_Backuper.Features.DVR_Backup backup;
 
         // Initialize the form
         public FeatureVidBackup() {
             InitializeComponent();
-            backupWorker.DoWork += (s, args) => dvrB.BackupProcess(s, args);
-            backupWorker.ProgressChanged += (s, args) => dvrB.UpdateProgress(s, args);
+            backupWorker.DoWork += (s, args) => backup.BackupProcess(s, args);
+            backupWorker.ProgressChanged += (s, args) => backup.UpdateProgress(s, args);
             backupWorker.WorkerReportsProgress = true;
             backupWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackupProcessFinished);
             backupWorker.WorkerSupportsCancellation = true;
@@ -27,7 +27,7 @@ namespace ServerGui {
                 bool rdoThisChecked = (bool)this.rdoThis.IsChecked;
                 bool rdoWatchedChecked = (bool)this.rdoWatched.IsChecked;
 
-                dvrB = new DVR_MS_Backuper.Features.DVR_Backup(
+                backup = new DVR_MS_Backuper.Features.DVR_Backup(
                         (rdoThisChecked ? FeatureList.FeatureListInstance.recIDs : null),
                         (rdoWatchedChecked ? FeatureList.FeatureListInstance.watchedRecIDs : null),
                         PostgreSQL.db, this.progressBarView, txtDone);
