@@ -24,7 +24,7 @@ namespace ServerGui
 
         private void ListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (this.XMLSettingLoaded) return;
+            if (this.isLoading) return;
 
             ListBoxItem lbi = (ListBoxItem)((ListBox)sender).SelectedItem;
 
@@ -39,11 +39,11 @@ namespace ServerGui
         }
 
 
-        bool XMLSettingLoaded = true;
+        bool isLoading = true;
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            XMLSettingLoaded = false;
+            isLoading = false;
             ListBoxItem item = (ListBoxItem)((ListBox)this.deviceTabs).Items.GetItemAt(0);
             try
             {
