@@ -44,7 +44,7 @@ namespace ServerGui
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             isLoading = false;
-            ListBoxItem item = (ListBoxItem)((ListBox)this.deviceTabs).Items.GetItemAt(0);
+            ListBoxItem item = (ListBoxItem)this.deviceTabs.Items.GetItemAt(0);
             try
             {
                 item.Background = (SolidColorBrush)this.FindResource("BrushItemOnSelect");

@@ -56,13 +56,12 @@ namespace ServerGui
 
         public new Nullable<bool> ShowDialog()
         {
-            var d = this.Dispatcher;
             var show = new Func<Nullable<bool>>(base.ShowDialog);
             Nullable<bool> result = null;
 
             try
             {
-                result = (Nullable<bool>)d.Invoke(show);
+                result = Dispatcher.Invoke(show);
 
                 if (this.DialogResult == null)
                 {
