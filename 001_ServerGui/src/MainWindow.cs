@@ -145,7 +145,7 @@ namespace ServerGui
         public void OuterRefreshVideoListEntry(int id)
         {
         }
-        public void OuterRefreshVideoList(int id, Database.DboArchive dac, Database.DboMeta din)
+        public void OuterRefreshVideoList(int id, Database.DboArchive archive, Database.DboMeta meta)
         {
             // Invoke is synchronous, so a background caller waits until the grid is updated. The
             // grid's items belong to the UI thread and may only be touched there.
@@ -162,8 +162,8 @@ namespace ServerGui
                     {
                         // Only properties of an existing item are replaced, not the collection
                         // itself, so assigning here does not invalidate the running enumeration.
-                        dbo.dboArchive = dac;
-                        dbo.dboMeta = din;
+                        dbo.dboArchive = archive;
+                        dbo.dboMeta = meta;
                         break;
                     }
                 }
