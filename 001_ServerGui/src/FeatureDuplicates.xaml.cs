@@ -47,19 +47,19 @@ namespace ServerGui
                     if (qr.ResultCount > 1)
                     {
                         bool firstEntriesToKeep = true;
-                        QueryResultRow tvbRow2;
-                        while ((tvbRow2 = qr.getResultRow()) != null)
+                        QueryResultRow duplicateRow;
+                        while ((duplicateRow = qr.getResultRow()) != null)
                         {
                             if (firstEntriesToKeep)
                                 firstEntriesToKeep = false;
                             else
                             {
                                 //check if file for duplicate is not in original position (original id folder os SANDBOX)
-                                if (false == new FileInfo((string)tvbRow2["path"]).Directory.Name.Equals(Preferences.GetSandbox()))
+                                if (false == new FileInfo((string)duplicateRow["path"]).Directory.Name.Equals(Preferences.GetSandbox()))
                                 {
-                                    PostgreSQL.Delete(tvbRow2);
-                                    FileInfo storageFile = new FileInfo((string)tvbRow2["path"]);
-                                    string tmpFileToDel = (string)tvbRow2["path"];
+                                    PostgreSQL.Delete(duplicateRow);
+                                    FileInfo storageFile = new FileInfo((string)duplicateRow["path"]);
+                                    string tmpFileToDel = (string)duplicateRow["path"];
 
                                     //just keep recording in case no SANDBOX is existing or no copy can be found in SANDBOX
                                     if (chbDeleteFilesToo.IsChecked == true && Preferences.storageFolders != null && Preferences.storageFolders.Length > 0)
