@@ -261,7 +261,7 @@ namespace ServerGui
                     ++j;
                 }
                 dialog.Owner = this.ownerWnd;
-                bool? result = dialog.ShowDialog();
+                dialog.ShowDialog();
 
                 return;
 
@@ -281,7 +281,7 @@ namespace ServerGui
                 {
                     string stmt = "";
                     // build columns
-                    IEnumerable<string> columnNames = dt.Columns.Cast<DataColumn>().Select(DataColumn => ExportColumn(DataColumn));
+                    IEnumerable<string> columnNames = dt.Columns.Cast<DataColumn>().Select(column => ExportColumn(column));
                     stmt += string.Join(",", columnNames) + "\n";
                     sw.Write(stmt);
 
