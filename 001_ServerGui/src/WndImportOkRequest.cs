@@ -37,13 +37,13 @@ namespace ServerGui
         {
             whereForQry = textBox_SearchTerms.Text;
             whereValue = whereForQry;
-            int like = whereForQry.IndexOf("like", System.StringComparison.CurrentCultureIgnoreCase);
+            int likeIndex = whereForQry.IndexOf("like", System.StringComparison.CurrentCultureIgnoreCase);
 
             if (whereForQry.IndexOf("is not null", System.StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 whereForQry = " IS NOT NULL";
             }
-            else if (like < 0)
+            else if (likeIndex < 0)
             {
 
                 if (whereForQry.Contains("%"))
@@ -58,7 +58,7 @@ namespace ServerGui
             else
             {
                 // the pattern after "like", without its quotes
-                whereValue = whereForQry.Substring(like + 4).Trim().Trim('\'');
+                whereValue = whereForQry.Substring(likeIndex + 4).Trim().Trim('\'');
                 whereForQry = " like @p0";
             }
         }
