@@ -73,16 +73,16 @@ namespace ServerGui
                 {
                     //Save Person modification
 
-                    DboPerson p = Response;
+                    DboPerson person = Response;
 
-                    if (p.person_id == 0)
+                    if (person.person_id == 0)
                     {
-                        p.person_id = SQLiteClient.useSqlite ? SQLite.Insert(p) : PostgreSQL.Insert(p);
+                        person.person_id = SQLiteClient.useSqlite ? SQLite.Insert(person) : PostgreSQL.Insert(person);
                     }
                     else
                     {
-                        if (SQLiteClient.useSqlite) SQLite.Update(p);
-                        else PostgreSQL.Update(p);
+                        if (SQLiteClient.useSqlite) SQLite.Update(person);
+                        else PostgreSQL.Update(person);
                     }
                 }
 
@@ -190,12 +190,12 @@ namespace ServerGui
                 userClickWasLastAction = true;
                 try
                     { //last item could be selected
-                        DboPerson dc = (DboPerson)comboBox.SelectedItem;
+                        DboPerson selected = (DboPerson)comboBox.SelectedItem;
 
                         modifyPerson.personType = DboPerson.PersonType.SERIAL_ACTOR;
 
-                        if (null != dc)
-                            modifyPerson = dc;
+                        if (null != selected)
+                            modifyPerson = selected;
                         modifyPerson.name = tb_name.Text;
                         modifyPerson.source_id = tb_imdb.Text.ToLower().Replace(IMDB.PREFIX, "");
 
