@@ -68,12 +68,12 @@ namespace ServerGui
 
         private void btn_Ok_Click(object sender, RoutedEventArgs e)
         {
-            short x;
+            short metaId;
             if (this.Cmb_Options.SelectedIndex == 0)
             {
                 // The id must parse as Int16 (-32768 to 32767), so "40000" is rejected. The parsed
                 // value is dropped, and the text box keeps the entry.
-                if (!Int16.TryParse(txt_MetaId.Text, out x))
+                if (!Int16.TryParse(txt_MetaId.Text, out metaId))
                 {
                     WpfMessageBox.Show("Wrong Meta id");
                     this.txt_MetaId.Text = "";
@@ -92,13 +92,13 @@ namespace ServerGui
                 // message and is cleared.
                 var fail = false;
 
-                if (!Int16.TryParse(txt_MetaId_From.Text, out x))
+                if (!Int16.TryParse(txt_MetaId_From.Text, out metaId))
                 {
                     WpfMessageBox.Show("Wrong Meta id From");
                     this.txt_MetaId_From.Text = "";
                     fail = true;
                 }
-                if (!Int16.TryParse(txt_MetaId_To.Text, out x))
+                if (!Int16.TryParse(txt_MetaId_To.Text, out metaId))
                 {
                     WpfMessageBox.Show("Wrong Meta id To");
                     this.txt_MetaId_To.Text = "";
