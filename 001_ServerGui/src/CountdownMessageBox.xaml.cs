@@ -18,17 +18,17 @@ namespace ServerGui
             StoppedByCountdown
         };
 
-        System.Windows.Threading.DispatcherTimer dt = null;
+        System.Windows.Threading.DispatcherTimer timer = null;
         int countDownSeconds = 0;
 
-        public CountdownMessageBox(string message, string title, MessageBoxButton type, TimeSpan ts)
+        public CountdownMessageBox(string message, string title, MessageBoxButton type, TimeSpan timeout)
         {
             InitializeComponent();
 
             MessageTextBox.Text = message;
             Title = title;
 
-            countDownSeconds = (int)ts.TotalSeconds;
+            countDownSeconds = (int)timeout.TotalSeconds;
             CountDownLabel.Text = countDownSeconds + "";
 
             switch (type)
@@ -61,9 +61,9 @@ namespace ServerGui
             }
 
             status = STATUS.CountdownRuns;
-            dt = new System.Windows.Threading.DispatcherTimer { Interval = TimeSpan.FromSeconds(1) };
-            dt.Tick += tickCountdown;
-            dt.Start();
+            timer = new System.Windows.Threading.DispatcherTimer { Interval = TimeSpan.FromSeconds(1) };
+            timer.Tick += tickCountdown;
+            timer.Start();
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace ServerGui
         private void ShowAndHandleStatus(STATUS newStatus)
         {
             status = newStatus;
-            dt.Stop();
+            timer.Stop();
             Close();
         }
 
@@ -85,7 +85,7 @@ namespace ServerGui
             {
                 ShowAndHandleStatus(STATUS.StoppedByCountdown);
 
-                dt.Stop();
+                timer.Stop();
             }
         }
 
