@@ -279,11 +279,9 @@ namespace ServerGui
             {
                 using (StreamWriter sw = new StreamWriter(filePath, false))
                 {
-                    string stmt = "";
                     // build columns
                     IEnumerable<string> columnNames = dt.Columns.Cast<DataColumn>().Select(column => ExportColumn(column));
-                    stmt += string.Join(",", columnNames) + "\n";
-                    sw.Write(stmt);
+                    sw.Write(string.Join(",", columnNames) + "\n");
 
                     // build rows
                     string[] rowValues = new string[dt.Columns.Count];
